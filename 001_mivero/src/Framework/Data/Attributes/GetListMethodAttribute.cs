@@ -1,0 +1,20 @@
+using System;
+using System.Data.Common;
+using MiveRo.Framework.Data.Code;
+using Source = MiveRo.Framework.Data.Sources.ComposedEntitySource;
+
+namespace MiveRo.Framework.Data.Attributes
+{
+    /// <summary>
+    /// Definisce un metodo per l'estensione di un JoinOperator
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = true)]
+    public class GetListMethodAttribute : Attribute
+    {
+        /// <summary>
+        /// Attributo di classe
+        /// </summary>
+        public GetListMethodAttribute()
+        { }
+    }
+}

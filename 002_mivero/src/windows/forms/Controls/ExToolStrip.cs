@@ -1,0 +1,21 @@
+namespace mivero.windows.forms.Controls
+{
+    using System.ComponentModel;
+    using System.Windows.Forms;
+    using System.Windows.Forms.Design;
+    using System.Security.Permissions;
+    using MiveRo.Framework.Configuration;
+    using MiveRo.Framework.Utilities;
+
+	/// <summary>
+	/// ControlDesigner replaces the default ToolStrip designer in the forms designer.
+	/// </summary>
+	[Designer( typeof(ControlDesigner) )]
+	public class ExToolStrip : ToolStrip
+	{
+		public ExToolStrip()
+			: base()
+		{
+		}
+	}
+}
