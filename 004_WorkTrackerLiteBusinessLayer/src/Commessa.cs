@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using MiveRo.Framework.Business;
-using MiveRo.Framework.Data.Definitions;
-using MiveRo.Framework.Data.Definitions.Filters;
 using MiveRo.Framework.Data.Attributes;
 using MiveRo.Framework.Business.Logic;
 

@@ -1,6 +1,4 @@
 using MiveRo.Framework.Business;
-using MiveRo.Framework.Data.Definitions;
-using MiveRo.Framework.Data.Definitions.Filters;
 using MiveRo.Framework.Data.Attributes;
 
 namespace WorkTrackerLite.BusinessLayer

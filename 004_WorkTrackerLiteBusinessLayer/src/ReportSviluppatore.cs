@@ -1,7 +1,5 @@
 using System;
 using MiveRo.Framework.Business;
-using MiveRo.Framework.Data.Definitions;
-using MiveRo.Framework.Data.Definitions.Filters;
 using MiveRo.Framework.Data.Attributes;
 
 namespace WorkTrackerLite.BusinessLayer

@@ -6,7 +6,6 @@ using MiveRo.Framework.Data;
 using MiveRo.Framework.Data.Attributes;
 using WorkTrackerLite.BusinessLayer;
 using MiveRo.Framework.Data.Interfaces;
-using MiveRo.Framework.Data.SqlCe;
 using System.Data.Common;
 
 namespace WorkTrackerLite.CompactDataLayer

@@ -3,7 +3,7 @@ namespace WorkTrackerLite.CompactDataLayer
 	/// <summary>
 	/// Summary description for GruppiHandler
 	/// </summary>
-	public class GruppiHandler : MiveRo.Framework.SqlCEDataAccess.SqlCEDataHandler
+	public class GruppiHandler : SqlCEDataHandler
 	{
 		public GruppiHandler()
 		{

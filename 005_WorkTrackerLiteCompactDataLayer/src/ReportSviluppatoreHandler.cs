@@ -10,7 +10,6 @@ namespace WorkTrackerLite.CompactDataLayer
 
     using MiveRo.Framework.Business;
     using MiveRo.Framework.Data;
-    using MiveRo.Framework.Data.Mapping;
     using WorkTrackerLite.BusinessLayer;
     using MiveRo.Framework.Data.Handlers;
 

@@ -10,7 +10,6 @@ namespace WorkTrackerLite.CompactDataLayer
     using mivero.Logger;
     using MiveRo.Framework.Business;
     using MiveRo.Framework.Data.Handlers;
-    using MiveRo.Framework.Data.Handlers.EventArguments;
     #endregion
 
     /// <summary>

@@ -3,7 +3,7 @@ namespace WorkTrackerLite.CompactDataLayer
 	/// <summary>
 	/// Summary description for TimeRecordsHandler
 	/// </summary>
-	public class TimeRecordsHandler : MiveRo.Framework.SqlCEDataAccess.SqlCEDataHandler
+	public class TimeRecordsHandler : SqlCEDataHandler
 	{
         /// <summary>
         /// Each optional filter is null-tested in the SQL, so a null parameter drops that condition

@@ -5,12 +5,10 @@ using System.Data;
 using System.Data.SqlClient;
 using MiveRo.Framework.Business;
 using MiveRo.Framework.Business.Attributes;
-using MiveRo.Framework.Business.Common;
 using MiveRo.Framework.Data;
 using MiveRo.Framework.Data.Attributes;
 using MiveRo.Framework.Data.Handlers;
 using MiveRo.Framework.Data.Interfaces;
-using MiveRo.Framework.Exceptions;
 
 #endregion
 

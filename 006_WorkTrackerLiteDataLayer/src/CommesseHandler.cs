@@ -9,7 +9,6 @@ using MiveRo.Framework.Business;
 using MiveRo.Framework.Business.Attributes;
 using MiveRo.Framework.Data;
 using MiveRo.Framework.Data.Interfaces;
-using MiveRo.Framework.Exceptions;
 
 
 #endregion

@@ -8,7 +8,6 @@ using MiveRo.Framework.Data.Handlers;
 using MiveRo.Framework.Business;
 using MiveRo.Framework.Data;
 using MiveRo.Framework.Data.Interfaces;
-using MiveRo.Framework.Exceptions;
 
 
 #endregion

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using MiveRo.Framework.Business;
-using MiveRo.Framework.Business.Queries;
 using MiveRo.Framework.Data;
 using MiveRo.Framework.Data.Attributes;
 using System.Collections.Generic;

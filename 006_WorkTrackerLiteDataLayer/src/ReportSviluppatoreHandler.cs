@@ -6,7 +6,6 @@ using MiveRo.Framework.Data;
 using MiveRo.Framework.Data.Handlers;
 using MiveRo.Framework.Data.Attributes;
 using MiveRo.Framework.Business;
-using MiveRo.Framework.Configuration;
 using System.Collections.Generic;
 using WorkTrackerLite.BusinessLayer;
 

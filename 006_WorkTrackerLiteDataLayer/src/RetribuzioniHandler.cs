@@ -8,8 +8,6 @@ namespace WorkTrackerLite.DataLayer
 	using MiveRo.Framework.Data.Attributes;
 	using MiveRo.Framework.Data;
 	using MiveRo.Framework.Business;
-	using MiveRo.Framework.Configuration;
-	using MiveRo.Framework.Security;
 	using System.Collections.Generic;
 	using WorkTrackerLite.BusinessLayer;
 

@@ -1,5 +1,4 @@
 using System;
-using MiveRo.Framework.Logger;
 
 namespace mivero.Logger
 {
@@ -14,6 +13,16 @@ namespace mivero.Logger
 		GenericLevel = 0,
 		PresentationLayer,
 		DataLayer,
-		BusinessLayer
+		BusinessLayer,
+		// Other spellings used by the callers: aliases of the layers above.
+		Other = GenericLevel,
+		Framework = GenericLevel,
+		Presentation = PresentationLayer,
+		UserInterface = PresentationLayer,
+		Windows = PresentationLayer,
+		Layer_Presentation_WindowsForms = PresentationLayer,
+		Data = DataLayer,
+		DataAccess = DataLayer,
+		BusinessLogic = BusinessLayer
 	}
 }

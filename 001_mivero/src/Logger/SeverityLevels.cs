@@ -1,5 +1,4 @@
 using System;
-using MiveRo.Framework.Logger;
 
 namespace mivero.Logger
 {
@@ -13,6 +12,13 @@ namespace mivero.Logger
 		/// </summary>
 		Info = 0,
 		Warning,
-		Exception
+		Exception,
+		// Other spellings used by the callers: aliases of the levels above.
+		Information = Info,
+		Verbose = Info,
+		DEBUG = Info,
+		Ignore = Info,
+		Error = Exception,
+		Critical = Exception
 	}
 }

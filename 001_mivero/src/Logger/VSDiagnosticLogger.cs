@@ -32,7 +32,7 @@ namespace mivero.Logger
 			ApplicationLayers oLayer,
 			SeverityLevels oSeverity,
 			string sMessage,
-			object oTag,
+			object oTag = null,
 			params string[] asSuggestions)
 		{
 			// Each suggestion is followed by " ; ". Example: {"a","b"} becomes "a ; b ; ".

@@ -55,8 +55,8 @@ namespace mivero.diagnostic
                 return m_oCpuCounter.NextValue().ToString("00.00") + "%";
             else
             {
-                Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog( ApplicationLayers.GenericLevel,
-                                                                    SeverityLevels.Warning,
+                Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog( Logger.ApplicationLayers.GenericLevel,
+                                                                    Logger.SeverityLevels.Warning,
                                                                     "Il SystemPerformanceLogger non è stato inizializzato con il metodo Start",
                                                                     null,
                                                                     new string[] { "Richiamare il medoto statico SystemPerformanceLogger.Start()" });
@@ -75,8 +75,8 @@ namespace mivero.diagnostic
                 return m_oRamCounter.NextValue() + " Mb";
             else
             {
-                Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog( ApplicationLayers.GenericLevel,
-                                                                    SeverityLevels.Warning,
+                Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog( Logger.ApplicationLayers.GenericLevel,
+                                                                    Logger.SeverityLevels.Warning,
                                                                     "Il SystemPerformanceLogger non è stato inizializzato con il metodo Start",
                                                                     null,
                                                                     new string[] { "Richiamare il medoto statico SystemPerformanceLogger.Start()" });

@@ -27,5 +27,13 @@ namespace MiveRo.Framework.Business
         Created,
         [XmlEnum("Deleted")]
         Deleted,
+        // Other spellings used by the callers: aliases, left out of the XML mapping.
+        [XmlIgnore] New = Created,
+        [XmlIgnore] Inserted = Created,
+        [XmlIgnore] Added = Created,
+        [XmlIgnore] ToInsert = Created,
+        [XmlIgnore] CreateIfExists = Created,
+        [XmlIgnore] Modify = Modified,
+        [XmlIgnore] Changed = Modified,
     }
 }

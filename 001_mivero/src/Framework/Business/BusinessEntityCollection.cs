@@ -636,7 +636,7 @@ namespace MiveRo.Framework.Business
         protected void SetListModified()
         {
             if (this.ListModified != null)
-                this.ListModified(this, new EventArgs());
+                this.ListModified(this, new System.EventArgs());
         }
 
         /// <summary>
@@ -997,7 +997,7 @@ namespace MiveRo.Framework.Business
     /// <summary>
     /// Rappresenta gli argomenti impiegati dagli eventi di modifica collezione
     /// </summary>
-    public class BusinessEntityCollectionEventArgs : EventArgs
+    public class BusinessEntityCollectionEventArgs : System.EventArgs
     {
         private BusinessEntity m_oEntity;
 

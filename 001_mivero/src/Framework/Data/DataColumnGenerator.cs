@@ -3,17 +3,6 @@ using System;
 namespace MiveRo.Framework.Data
 {
 	/// <summary>
-	/// Tipi di generatore per una colonna dati
-	/// </summary>
-	public enum ColumnGeneratorType
-	{
-		/// <summary>
-		/// Generatore
-		/// </summary>
-		Generator
-	}
-
-	/// <summary>
 	/// Informazioni sul generatore di una colonna dati
 	/// </summary>
 	public class DataColumnGenerator : ICloneable

@@ -32,7 +32,7 @@ namespace MiveRo.Framework.Data
         private bool m_bEndOfDataReached = false;
         private List<BusinessEntityDynamic> m_oEntitiesList = new List<BusinessEntityDynamic>();
         private List<string> m_oActiveColumns = new List<string>();
-        private Dictionary<string, SortColumn> m_oSortingColumns = new Dictionary<string, SortColumn>();
+        private Dictionary<string, SQL.SortColumn> m_oSortingColumns = new Dictionary<string, SQL.SortColumn>();
         private DynamicEntityHandler m_oDynamicHandler;
         private string m_sSchemaName;
         private string m_sTableName;
@@ -383,7 +383,7 @@ namespace MiveRo.Framework.Data
             {
                 if (!m_oSortingColumns.ContainsKey(sColumn))
                 {
-                    m_oSortingColumns[sColumn] = new SortColumn();
+                    m_oSortingColumns[sColumn] = new SQL.SortColumn();
                 }
                 m_oSortingColumns[sColumn].ColumnName = sColumn;
                 m_oSortingColumns[sColumn].SortDirection = eSortMode;
@@ -400,7 +400,7 @@ namespace MiveRo.Framework.Data
 
         public void RemoveModelSorting()
         {
-            m_oSortingColumns = new Dictionary<string, SortColumn>();
+            m_oSortingColumns = new Dictionary<string, SQL.SortColumn>();
         }
 
         public void ApplyModelSorting()

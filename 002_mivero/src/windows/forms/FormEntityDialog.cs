@@ -11,7 +11,6 @@ using MiveRo.Framework.Windows.Properties;
 
 using MiveRo.Framework.Business;
 using MiveRo.Framework.Business.Logic;
-using MiveRo.Framework.Business.Queues;
 using MiveRo.Framework.Business.EventArgs;
 
 namespace mivero.windows.forms

@@ -7,8 +7,6 @@ using MiveRo.Framework.Business;
 using MiveRo.Framework.Data;
 using MiveRo.Framework.Business.EventArgs;
 using MiveRo.Framework.Data.SQL;
-using MiveRo.Framework.Exceptions;
-using MiveRo.Framework.Security;
 
 namespace mivero.windows.forms
 {

@@ -11,7 +11,7 @@ using MiveRo.Framework.Data;
 using MiveRo.Framework.Data.Interfaces;
 using MiveRo.Framework.Business.EventArgs;
 using MiveRo.Framework.Windows.Properties;
-using mivero.Logger.VSDiagnosticLogger;
+using static mivero.Logger.VSDiagnosticLogger;
 using mivero.Logger;
 
 namespace mivero.windows.forms

@@ -405,11 +405,11 @@ namespace mivero.windows.forms
 					}
 					else
 						// Segnala errore, lista non impostata
-						SafeLog("FormEntityList.PopulateListView: Lista di BusinessItems non impostata", Logger.LogLevels.lgWarning);
+						SafeLog("FormEntityList.PopulateListView: Lista di BusinessItems non impostata", mivero.Logger.LogLevels.lgWarning);
 				}
 				else
 					// Segnala errore
-					SafeLog("FormEntityList.PopulateListView: DataHandler non disponibile; impossibile importare i BusinessItems", Logger.LogLevels.lgWarning);
+					SafeLog("FormEntityList.PopulateListView: DataHandler non disponibile; impossibile importare i BusinessItems", mivero.Logger.LogLevels.lgWarning);
 
 				// Ripristina il vecchio ordinamento
 				m_lvItems.ListViewItemSorter = oComparer;
@@ -545,7 +545,7 @@ namespace mivero.windows.forms
 			else
 			{
 				// Segnala errore di mancata creazione dell'oggetto
-				SafeLog("FormEntityList.m_btnNewItem_Click: DataHandler non disponibile; impossibile aprire la form dei dettagli", Logger.LogLevels.lgWarning);
+				SafeLog("FormEntityList.m_btnNewItem_Click: DataHandler non disponibile; impossibile aprire la form dei dettagli", mivero.Logger.LogLevels.lgWarning);
 			}
 		}
 
@@ -633,7 +633,7 @@ namespace mivero.windows.forms
 				// error the user is warned to check whether the data was actually saved, and the
 				// full exception text is logged.
 				MessageBox.Show("Problemi di comunicazione con il server. Prima di effettuare altre operazioni verificare se i dati sono stati salvati.", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				SafeLog(weex.ToString(), Logger.LogLevels.lgError);
+				SafeLog(weex.ToString(), mivero.Logger.LogLevels.lgError);
 			}
 			catch (Exception ex)
 			{
@@ -783,7 +783,7 @@ namespace mivero.windows.forms
 				}
 				else
 					// Segnala errore
-					SafeLog("FormEntityList.m_btnDeleteItem_Click: DataHandler non disponibile; impossibile importare i BusinessItems", Logger.LogLevels.lgWarning);
+					SafeLog("FormEntityList.m_btnDeleteItem_Click: DataHandler non disponibile; impossibile importare i BusinessItems", mivero.Logger.LogLevels.lgWarning);
 			}
 		}
 
@@ -800,7 +800,7 @@ namespace mivero.windows.forms
 			if (!(e.UserInterfaceObject is FormEntityDialog))
 			{
 				// Segnala che la form non è quella attesa
-				SafeLog("FormEntityList.FormEntityList_UIObjectClosedForModify: l'oggetto non è una FormEntityDialog", Logger.LogLevels.lgWarning);
+				SafeLog("FormEntityList.FormEntityList_UIObjectClosedForModify: l'oggetto non è una FormEntityDialog", mivero.Logger.LogLevels.lgWarning);
 				return;
 			}
 			FormEntityDialog oFormEntityDialog = e.UserInterfaceObject as FormEntityDialog;
@@ -886,7 +886,7 @@ namespace mivero.windows.forms
 			catch (System.Net.WebException weex)
 			{
 				MessageBox.Show("Problemi di comunicazione con il server. Prima di effettuare altre operazioni verificare se i dati sono stati salvati.", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				SafeLog(weex.ToString(), Logger.LogLevels.lgError);
+				SafeLog(weex.ToString(), mivero.Logger.LogLevels.lgError);
 			}
 			catch (Exception ex)
 			{
@@ -1044,11 +1044,11 @@ namespace mivero.windows.forms
 				}
 				else
 					// Segnala errore
-					SafeLog("FormEntityList.m_btnDeleteItem_Click: m_oEntityHandler è null, impossibile eliminare l'elemento", Logger.LogLevels.lgWarning);
+					SafeLog("FormEntityList.m_btnDeleteItem_Click: m_oEntityHandler è null, impossibile eliminare l'elemento", mivero.Logger.LogLevels.lgWarning);
 			}
 			else
 				// Segnala che non ci sono elementi selezionati
-				SafeLog("FormEntityList.m_btnDeleteItem_Click: non ci sono elementi selezionati", Logger.LogLevels.lgWarning);
+				SafeLog("FormEntityList.m_btnDeleteItem_Click: non ci sono elementi selezionati", mivero.Logger.LogLevels.lgWarning);
 		}
 
 		/// <summary>Evento Click di m_btnSelectAll, seleziona tutti gli elementi della lista</summary>
@@ -1246,7 +1246,7 @@ namespace mivero.windows.forms
                 }
                 else
                     // Segnala errore
-                    SafeLog("FormEntityList.m_btnClone_Click: DataHandler non disponibile; impossibile importare i BusinessItems", Logger.LogLevels.lgWarning);
+                    SafeLog("FormEntityList.m_btnClone_Click: DataHandler non disponibile; impossibile importare i BusinessItems", mivero.Logger.LogLevels.lgWarning);
             }
         }
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using mivero.windows.forms.CommonForms;
-using mivero.windows.utilities;
 using MiveRo.Framework.Business;
 using MiveRo.Framework.Data.Interfaces;
 

@@ -10,8 +10,6 @@ using MiveRo.Framework.Data.Utility;
 using MiveRo.Framework.Data.Metadata;
 
 using mivero.windows.forms.CommonForms;
-using mivero.windows.Data.Collections;
-using mivero.windows.forms.Wizards;
 
 using mivero.undo;
 

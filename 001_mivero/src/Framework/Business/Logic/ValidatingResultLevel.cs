@@ -8,5 +8,6 @@ namespace MiveRo.Framework.Business.Logic
         Information,
         Warning,
         Error,
+        Critical,
     }
 }

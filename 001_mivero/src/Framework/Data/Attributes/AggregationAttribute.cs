@@ -11,17 +11,17 @@ namespace MiveRo.Framework.Data.Attributes
     /// <summary>
     /// Funzione di aggregazione
     /// </summary>
-    public Code.AggergationFunctions Function { get; set; }    
+    public AggergationFunctions Function { get; set; }    
 
     /// <summary>
     /// Crea la colonna associata
     /// </summary>
     /// <returns>Colonna associata</returns>
-    public override Code.DataColumn BuildDataColumn()
+    public override DataColumn BuildDataColumn()
     {
       // Each call returns a new aggregate column that copies Name and Alias and adds the chosen
       // aggregation Function.
-      Code.DataAggregateColum _columnResult = new Code.DataAggregateColum();
+      DataAggregateColum _columnResult = new DataAggregateColum();
       _columnResult.Name = Name;
       _columnResult.Alias = Alias;
       _columnResult.Function = Function;

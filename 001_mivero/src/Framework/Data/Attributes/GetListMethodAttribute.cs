@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 using MiveRo.Framework.Data.Code;
-using Source = MiveRo.Framework.Data.Sources.ComposedEntitySource;
 
 namespace MiveRo.Framework.Data.Attributes
 {

@@ -2,7 +2,6 @@ using System.Data.Common;
 using MiveRo.Framework.Business;
 using MiveRo.Framework.Core;
 using MiveRo.Framework.Data.Attributes;
-using MiveRo.Framework.Data.Schema;
 
 
 namespace MiveRo.Framework.Data.Code

@@ -3,11 +3,7 @@ using System.Data.OleDb;
 using System.ComponentModel;
 using MiveRo.Framework.Business;
 using MiveRo.Framework.Data.Attributes;
-using MiveRo.Framework.Data.Communication;
-using MiveRo.Framework.Data.Mapping;
 using MiveRo.Framework.Data.Reflection;
-using MiveRo.Framework.Data.Query;
-using MiveRo.Framework.Data.Query.Handlers;
 using MiveRo.Framework.Data.Code;
 
 namespace MiveRo.Framework.Data.Handlers

@@ -1,9 +1,7 @@
 using System;
 using MiveRo.Framework.Business;
 using MiveRo.Framework.Data.Metadata;
-using MiveRo.Framework.Reflection;
 using MiveRo.Framework.Data.Attributes;
-using MiveRo.Framework.Util;
 
 namespace MiveRo.Framework.Data.SQL
 {
@@ -216,7 +214,7 @@ namespace MiveRo.Framework.Data.SQL
         /// Uses a bound parameter when a parameter name is set, e.g. column ID, name ID, prefix ":"
         /// gives "( ID = :ID)"; otherwise the value is inlined through the generator's formatter.
         /// </summary>
-        public virtual String BildParametrizedCondition(Business.QueryGenerator oGenerator)
+        public virtual String BildParametrizedCondition(QueryGenerator oGenerator)
         {
             if (!String.IsNullOrEmpty(m_sParameterName))
             {
@@ -235,7 +233,7 @@ namespace MiveRo.Framework.Data.SQL
         /// The value is inlined as text by the generator's formatter; a null value is passed to the
         /// formatter as it stands.
         /// </summary>
-        public virtual String BuildCompiledCondition(Business.QueryGenerator oGenerator)
+        public virtual String BuildCompiledCondition(QueryGenerator oGenerator)
         {
             return String.Format("({0} {1} {2} {3})",
                     GetNotOperator(),

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using mivero.Logger.VSDiagnosticLogger;
+using static mivero.Logger.VSDiagnosticLogger;
 using mivero.Logger;
 
 namespace MiveRo.Framework.Data.Utility

@@ -33,6 +33,8 @@ namespace MiveRo.Framework.Windows.Command
 
         #region ICommand Members
 
+        public event EventHandler CanExecuteChanged;
+
         public bool CanExecute(object oParameter)
         {
             // The parameter is cast only when a predicate exists.
@@ -73,6 +75,8 @@ namespace MiveRo.Framework.Windows.Command
         }
 
         #region ICommand Members
+
+        public event EventHandler CanExecuteChanged;
 
         public bool CanExecute(object oParameter)
         {

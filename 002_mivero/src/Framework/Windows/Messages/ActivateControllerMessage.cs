@@ -1,4 +1,3 @@
-using MiveRo.Framework.Messages;
 
 namespace MiveRo.Framework.Windows.Messages
 {

@@ -1025,7 +1025,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 		}
 
 		ViewModelState IEntityViewModel.State { get { return State; } }
-		BusinessEntity IEntityViewModel.Model { get { return Model; } }
+		BusinessEntity IEntityViewModel.Model { get { return Model; } set { Model = (T)value; } }
 
 		Object IEntityViewModel.this[String sKey]
 		{

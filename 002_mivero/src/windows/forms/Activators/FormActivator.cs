@@ -11,8 +11,6 @@ namespace mivero.windows.forms.Activators
     /// </summary>
     public class FormActivator : UserInterfaceActivator
     {
-        public event EventHandler<ActivatedEventArgs> UIObjectClosed;
-
         public FormActivator(FormMain frmMain) : base(frmMain)
         {
             this.m_sUIObjectSuffix = "Form";
@@ -56,13 +54,9 @@ namespace mivero.windows.forms.Activators
             // replaced leaves the cache alone.
             if (base.m_oUIObject == sender)
             {
-                if (this.UIObjectClosed != null)
-                {
-                    ActivatedEventArgs args = new ActivatedEventArgs {
-                        UserInterfaceObject = base.m_oUIObject
-                    };
-                    this.UIObjectClosed(this, args);
-                }
+                base.OnUIObjectClosed(new ActivatedEventArgs {
+                    UserInterfaceObject = base.m_oUIObject
+                });
                 base.m_oUIObject = null;
             }
         }

@@ -48,6 +48,19 @@ namespace mivero.windows.forms.Activators
 
         public event EventHandler<ActivatedEventArgs> UIObjectActivated;
 
+        public event EventHandler<ActivatedEventArgs> UIObjectClosed;
+
+        /// <summary>
+        /// Raised by the derived activators when the activated object is closed.
+        /// </summary>
+        protected void OnUIObjectClosed(ActivatedEventArgs e)
+        {
+            if (this.UIObjectClosed != null)
+            {
+                this.UIObjectClosed(this, e);
+            }
+        }
+
         public UserInterfaceActivator(FormMain frmMain)
         {
             this.m_frmMain = frmMain;

@@ -8,8 +8,6 @@ using System.Threading;
 using System.IO;
 
 using mivero.Logger;
-using mivero.MantisConnect;
-using MiveRo.Framework.Windows.ErrorManager;
 
 namespace mivero.windows.forms.CommonForms
 {

@@ -11,7 +11,7 @@ using System.Runtime.CompilerServices;
 using MiveRo.Framework.Data.Interfaces;
 using MiveRo.Framework.Business;
 using MiveRo.Framework.Data;
-using mivero.Logger.VSDiagnosticLogger;
+using static mivero.Logger.VSDiagnosticLogger;
 using mivero.Logger;
 using MiveRo.Framework.Data.Handlers;
 using MiveRo.Framework.Data.Attributes;

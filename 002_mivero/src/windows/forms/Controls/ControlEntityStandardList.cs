@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using MiveRo.Framework.Business.EventArgs;
 using MiveRo.Framework.Business.Logic;
 using MiveRo.Framework.Business;
-using MiveRo.Framework.Business.Permissions;
 using MiveRo.Framework.Windows.Properties;
 using MiveRo.Framework.Windows;
 
@@ -18,13 +17,6 @@ using mivero.windows.forms.CommonForms;
 
 namespace mivero.windows.forms.Controls
 {
-    /// <summary>
-    /// Delegate che serve per creare un istanza di una nuova entità o di una 
-    /// entità derivata.
-    /// </summary>
-    /// <returns></returns>
-    public delegate BusinessEntity GetNewEntity();
-
     /// <summary>
     /// Controllo per mostrare le entità appartenenti ad una data collection
     /// in una lista e permettere di visualizzarne il contenuto mediante un

@@ -1,7 +1,6 @@
 namespace mivero.windows.forms.Controls
 {
     using MiveRo.Framework.Business;
-    using MiveRo.Framework.Windows.Controls;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
@@ -57,7 +56,7 @@ namespace mivero.windows.forms.Controls
                         // Null entries are skipped.
                         if (item != null)
                         {
-                            base.Items.Add(ListViewItemConverter.BusinessItem2ListViewItem(item));
+                            base.Items.Add(mivero.windows.forms.ListViewItemConverter.BusinessItem2ListViewItem(item));
                         }
                     }
                 }

@@ -4,8 +4,6 @@ namespace mivero.windows.forms.Controls
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
     using System.Security.Permissions;
-    using MiveRo.Framework.Configuration;
-    using MiveRo.Framework.Utilities;
 
 	/// <summary>
 	/// ControlDesigner replaces the default ToolStrip designer in the forms designer.

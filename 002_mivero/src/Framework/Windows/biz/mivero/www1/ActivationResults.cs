@@ -28,5 +28,8 @@ namespace MiveRo.Framework.Windows.biz.mivero.www1
 
         /// <remarks/>
         DbConnectionError,
+
+        /// <remarks/>
+        CustomerReactivation,
     }
 }
