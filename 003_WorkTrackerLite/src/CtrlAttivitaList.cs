@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using mivero.windows.forms.HierachicalUserInterface;
 using mivero.windows.forms.Controls;
 using MiveRo.Framework.Business;
 

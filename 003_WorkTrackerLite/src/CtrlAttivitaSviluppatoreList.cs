@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using MiveRo.Framework.Configurations;
 using MiveRo.Framework.Data;
-using MiveRo.Framework.Data.SqlDb;
-using MiveRo.Framework.Data.Exceptions;
-using MiveRo.Framework.Log;
 
 using WorkTrackerLite.BusinessLayer;
 

@@ -99,7 +99,7 @@ namespace WorkTrackerLite
             // cannot be picked up. Dictionary.Add below throws if two projects share an EntityId.
             m_aoProjectsDictionary = new Dictionary<int, List<ListViewItem>>();
 
-            foreach (var oPj in oCommessa.Progetti)
+            foreach (Progetto oPj in oCommessa.Progetti)
             {
                 double dpMinutiProgetto = 0;
                 double dpMinutiPrevistiProgetto = 0;

@@ -3,11 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using mivero.windows.forms;
 using MiveRo.Framework.Business;
-using MiveRo.Framework.Business.Interfaces;
 using mivero.windows.forms.Controls;
 using MiveRo.Framework.Data;
 using mivero.windows.forms.Activators;
-using mivero.windows.forms.Toolbar.Commands;
 using MiveRo.Framework.Data.Interfaces;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using mivero.windows.forms.ActionInformation;
 using mivero.windows.forms;
 using mivero.windows.forms.Activators;
 using WorkTrackerLite.BusinessLayer;

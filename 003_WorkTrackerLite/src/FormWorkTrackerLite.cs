@@ -128,8 +128,8 @@ namespace WorkTrackerLite
             m_nbbReports.PerformClick();
             m_nbbAnagrafiche.PerformClick();
             
-            Activators.UserInterfaceActivator.CommandBinders["HomePage"].ActivateUIObject();
-           ((FormChild)Activators.UserInterfaceActivator.CommandBinders["HomePage"].UIObject).WindowState = FormWindowState.Maximized;
+            mivero.windows.forms.Activators.UserInterfaceActivator.CommandBinders["HomePage"].ActivateUIObject();
+           ((FormChild)mivero.windows.forms.Activators.UserInterfaceActivator.CommandBinders["HomePage"].UIObject).WindowState = FormWindowState.Maximized;
             Invalidate(true);
         }
 

@@ -7,7 +7,6 @@ using WorkTrackerLite.CompactDataLayer;
 using WorkTrackerLite.BusinessLayer;
 
 using MiveRo.Framework.Data;
-using MiveRo.Framework.Data.Sql;
 using MiveRo.Framework.Data.Handlers;
 using MiveRo.Framework.Business;
 

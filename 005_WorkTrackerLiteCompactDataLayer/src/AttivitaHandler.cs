@@ -108,7 +108,7 @@ namespace WorkTrackerLite.CompactDataLayer {
         }
 
         private void InitializeGetByProgetto() {
-            m_CmdGetAttivitaByProgetto.CommandText = "SELECT [IdAttivita],[Descrizione],[MinutiPrevisti],[IdProgetto],[Timestamp],[IsChia" +
+            m_CmdGetAttivitaByProgetto.CommandText = "SELECT [IdAttivita],[Descrizione],[MinutiPrevisti],[IdProgetto],[Timestamp],[IsChi" +
                 "usa],[HasCostoPrevisto], [CostoPrevisto] FROM Attivita WHERE [IdProgetto] = @IdPro" +
                 "getto ORDER BY Descrizione";
             m_CmdGetAttivitaByProgetto.CommandType = CommandType.Text;

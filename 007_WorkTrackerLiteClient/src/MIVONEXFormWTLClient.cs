@@ -18,7 +18,7 @@ using System.IO;
 using WorkTrackerLiteClient.Properties;
 using MiveRo.Framework.Data;
 using MiveRo.Framework.Data.Metadata;
-using MiveRo.Framework.Windows.Forms;
+using ClientCache = WorkTrackerLite.BusinessLayer.ClientCache;
 using MiveRo.Framework.Data.Handlers;
 
 namespace WorkTrackerLiteClient

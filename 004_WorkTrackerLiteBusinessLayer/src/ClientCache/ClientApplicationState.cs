@@ -7,6 +7,9 @@ namespace WorkTrackerLite.BusinessLayer.ClientCache
     {
         OnLineNoCache,
         OnLineCached,
-        OffLine
+        OffLine,
+        // Other spellings used by the client's windows
+        OnLineCache = OnLineCached,
+        NormalOnLineMode = OnLineCached
     }
 }
