@@ -559,7 +559,7 @@ namespace WorkTrackerLiteClient
                 sConnectionString = @"Data Source=" +
                     Regex.Replace(
                         Path.GetDirectoryName(Application.ExecutablePath),
-                        @"\\([^\\])+(\\)?$", "") +
+                        @"[\\/]([^\\/])+([\\/])?$", "") +
                     @"\WtlAdmin\CompactDb\wtlcompact.sdf;Persist Security Info=False;";
 
                 Properties.Settings.Default.ConnectionString = sConnectionString;
