@@ -98,9 +98,7 @@ namespace WorkTrackerLite
             // 
             // FormClientiList
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(699, 367);
             this.EntityKeyFields.Add("IdCliente");
             this.Name = "FormClientiList";
             this.Text = "Clienti";

@@ -137,15 +137,16 @@ namespace WorkTrackerLite
 
             m_txtCodiceCommessa.Text = entity.CodiceCommessa;
             // A DateTimePicker throws if Value is set below MinDate. A date at or below MinDate,
-            // such as an unset DateTime.MinValue, is shown as today instead.
+            // such as an unset DateTime.MinValue, is shown as today instead (set as a value: Mono
+            // parses Text only in the picker's own format, and DateTime.ToString() adds the time).
             if (entity.DataInizio > m_dtpDataInizio.MinDate)
                 m_dtpDataInizio.Value = entity.DataInizio;
             else
-                m_dtpDataInizio.Text = DateTime.Today.ToString();
+                m_dtpDataInizio.Value = DateTime.Today;
             if (entity.DataFine > m_dtpDataFine.MinDate)
                 m_dtpDataFine.Value = entity.DataFine;
             else
-                m_dtpDataFine.Text = DateTime.Today.ToString();
+                m_dtpDataFine.Value = DateTime.Today;
             m_nupImportoCommessa.Text = entity.ImportoCommessa.ToString();
             m_nupCostiFissi.Text = entity.CostiFissi.ToString();
             m_nupSpese.Text = entity.Spese.ToString();

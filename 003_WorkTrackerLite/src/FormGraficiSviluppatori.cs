@@ -907,10 +907,10 @@ namespace WorkTrackerLite
                 PieSeries pieSerie = (PieSeries)chart.Series.Add(SeriesType.Pie);
                 pieSerie.PieBorder.Color = Color.LemonChiffon;
 
-                // Only the literal values "Tempo" and "Costo" add slices. Any other value shows a
-                // message and returns before the legend format and sliders are set, leaving only
-                // the header.
-                if (sFieldToShow == "Tempo")
+                // Only Resources.FormGraficiSviluppatore_Tempi and _Costi, the values the callers
+                // and FillList use, add slices. Any other value shows a message and returns before
+                // the legend format and sliders are set, leaving only the header.
+                if (sFieldToShow == Resources.FormGraficiSviluppatore_Tempi)
                 {
                     foreach (string keyCorrente in aoDictionary.Keys)
                     {
@@ -923,7 +923,7 @@ namespace WorkTrackerLite
                     }
                     pieSerie.Legend.Format = "<label>\r\n<percent>\r\n<value> minutes";
                 }
-                else if (sFieldToShow == "Costo")
+                else if (sFieldToShow == Resources.FormGraficiSviluppatore_Costi)
                 {
                     foreach (string keyCorrente in aoDictionary.Keys)
                     {

@@ -106,9 +106,7 @@ namespace WorkTrackerLite
             // 
             // FormSviluppatoriList
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(699, 367);
             this.EntityKeyFields.Add("IdSviluppatore");
             this.Name = "FormSviluppatoriList";
             this.Text = "Sviluppatori";

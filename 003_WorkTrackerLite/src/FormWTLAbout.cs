@@ -54,11 +54,11 @@ namespace WorkTrackerLite
 			HtmlFilePath = sMelaReportHome;
 
 
-            // If the license file can't be read, the failure is only logged and the box still
-            // opens.
+            // The license file ships beside the executable (LicenseFile starts with a separator).
+            // If it can't be read, the failure is only logged and the box still opens.
             try
             {
-                System.IO.TextReader tr = new System.IO.StreamReader((Resources.LicenseFile));
+                System.IO.TextReader tr = new System.IO.StreamReader(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + Resources.LicenseFile);
                 string content = tr.ReadToEnd();
                 m_rtbLicense.Text = content;
                 tr.Close();

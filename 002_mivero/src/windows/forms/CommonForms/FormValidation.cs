@@ -92,9 +92,10 @@ namespace mivero.windows.forms.CommonForms
             m_btnIgnora.Enabled = false;
             ListViewItem roItem = new ListViewItem("");
             roItem.SubItems.Add(sMessage);
-            
+            // The image goes before the group, as in AddInfo and AddWarning: Mono repaints an item
+            // that has a group but no list yet, and throws.
+            roItem.ImageIndex = 2;
             roItem.Group = m_lvErrors.Groups["Errori"];
-            roItem.ImageIndex = 2;            
             m_lvErrors.Items.Add(roItem);
         }
 
