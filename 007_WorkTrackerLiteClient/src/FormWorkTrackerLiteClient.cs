@@ -1338,7 +1338,7 @@ namespace WorkTrackerLiteClient
 
             RegistryKey oKeyRun =
                 Registry.CurrentUser.OpenSubKey(Program.s_sWindowsRunRegistryKey, true);
-            if (oKeyRun.GetValue(sAppName) != null)
+            if (oKeyRun != null && oKeyRun.GetValue(sAppName) != null)
             {
                 return true;
             }

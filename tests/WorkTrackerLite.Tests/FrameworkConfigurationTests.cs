@@ -41,7 +41,10 @@ namespace WorkTrackerLite.Tests
                 Assert.Single(aoForms, f => f.FormCommand == sCommand);
             }
 
-            AppConfiguration oConfig = (AppConfiguration)new AppConfigurationHandler().Create(null, null, AdminSection("AppConfiguration"));
+            XmlNode oSection = AdminSection("AppConfiguration");
+            // The Loggers element would register a file logger beside the test host.
+            oSection.RemoveChild(oSection.SelectSingleNode("Loggers"));
+            AppConfiguration oConfig = (AppConfiguration)new AppConfigurationHandler().Create(null, null, oSection);
             Assert.False(oConfig.FormProgressTopMost);
             Assert.Equal(ShowSplashScreenOptions.OpenCloseSplash, oConfig.SplashOptions);
             Assert.False(oConfig.UseAutoDbHandler);
