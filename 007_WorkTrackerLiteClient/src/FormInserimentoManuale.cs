@@ -582,10 +582,7 @@ namespace WorkTrackerLiteClient
             this.tabPage1.Controls.Add(this.m_cbAttivitaItems);
             this.tabPage1.Controls.Add(this.m_btnCancel);
             this.tabPage1.Controls.Add(this.label2);
-            this.m_epErrorProvider.SetError(this.tabPage1, resources.GetString("tabPage1.Error"));
             this.tabPage1.Font = null;
-            this.m_epErrorProvider.SetIconAlignment(this.tabPage1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage1.IconAlignment"))));
-            this.m_epErrorProvider.SetIconPadding(this.tabPage1, ((int)(resources.GetObject("tabPage1.IconPadding"))));
             this.tabPage1.Name = "tabPage1";
             this.m_ttTool.SetToolTip(this.tabPage1, resources.GetString("tabPage1.ToolTip"));
             this.tabPage1.UseVisualStyleBackColor = true;

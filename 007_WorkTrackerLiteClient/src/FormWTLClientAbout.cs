@@ -112,8 +112,8 @@ namespace WorkTrackerLiteClient
             // license load
             try
             {
-                // Resources.LicenseFile is used as a file path here.
-                TextReader tw = new StreamReader(Resources.LicenseFile);
+                // The license file ships beside the executable (LicenseFile starts with a separator).
+                TextReader tw = new StreamReader(Path.GetDirectoryName(Application.ExecutablePath) + Resources.LicenseFile);
                 // read the whole license text
                 String slicense = tw.ReadToEnd();
                 m_rtbLicense.Text = slicense;

@@ -1310,7 +1310,7 @@ namespace WorkTrackerLiteClient
                 }
 
                 // Bisogna avere i permessi di accesso alle chiavi di registro (!)
-                RegistryKey oKey = Registry.CurrentUser.OpenSubKey(Program.s_sWindowsRunRegistryKey, true);
+                RegistryKey oKey = Registry.CurrentUser.CreateSubKey(Program.s_sWindowsRunRegistryKey);
 
                 // Aggiunge il valore associato ad una chiave UNICA, e non duplicabile, al percorso 
                 // specificato per l'esecuzione automatica.
