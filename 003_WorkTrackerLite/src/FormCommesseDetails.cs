@@ -147,9 +147,9 @@ namespace WorkTrackerLite
                 m_dtpDataFine.Value = entity.DataFine;
             else
                 m_dtpDataFine.Value = DateTime.Today;
-            m_nupImportoCommessa.Text = entity.ImportoCommessa.ToString();
-            m_nupCostiFissi.Text = entity.CostiFissi.ToString();
-            m_nupSpese.Text = entity.Spese.ToString();
+            m_nupImportoCommessa.Value = (decimal)entity.ImportoCommessa;
+            m_nupCostiFissi.Value = (decimal)entity.CostiFissi;
+            m_nupSpese.Value = (decimal)entity.Spese;
 
             m_ctrlClienteListControl.Entity = entity.Cliente;
             

@@ -91,10 +91,9 @@ namespace WorkTrackerLite
 
 					List<MiveRo.Framework.Business.IdBusinessItem> aoItems = oCommesseHandler.GetBusinessItems();
 
-					// The matching entry is preselected only when m_oEntity is Modified. Every
-					// item is cast to IdBusinessItemRestringable, so any other item type in the
-					// combo throws.
-					if (m_oEntity != null && m_oEntity.State == MiveRo.Framework.Business.EntityState.Modified)
+					// The job order of the project is preselected. Every item is cast to
+					// IdBusinessItemRestringable, so any other item type in the combo throws.
+					if (m_oEntity != null)
 					{
 						Progetto oProgetto = m_oEntity as Progetto;
 						int iIndex = 0;

@@ -158,7 +158,8 @@ namespace WorkTrackerLite.Tests
                 else if (!(f is FormCommesseDetails)) Refusal(f);
                 else if (n == 0)
                 {
-                    Gui.Fill(f, ("m_txtCodiceCommessa", "C1"), ("m_dtpDataInizio", new DateTime(2024, 3, 2)), ("m_dtpDataFine", new DateTime(2024, 3, 1)));
+                    Gui.Fill(f, ("m_txtCodiceCommessa", "C1"), ("m_dtpDataInizio", new DateTime(2024, 3, 2)), ("m_dtpDataFine", new DateTime(2024, 3, 1)),
+                        ("m_nupImportoCommessa", 50000), ("m_nupCostiFissi", 1200), ("m_nupSpese", 350));
                     Gui.Fill(Gui.Get<Control>(f, "m_ctrlClienteListControl"), ("m_cbEntities", "ACME"));
                     Gui.Press(Gui.Get<Control>(f, "m_ctrlProgettiList"), "m_btnAddEntity");
                 }
@@ -168,13 +169,17 @@ namespace WorkTrackerLite.Tests
             Assert.Equal(new[] { Commessa.s_sDataCommessaErrorMessage }, m_asRefused);
             Commessa oCommessa = (Commessa)Handler<CommesseHandler>("Commessa").Read(new RecordKey("IdCommessa", 1));
             Assert.Equal(("C1", "ACME", "P1"), (oCommessa.CodiceCommessa, oCommessa.Cliente.RagioneSociale, oCommessa.Progetti.Cast<Progetto>().Single().CodiceProgetto));
+            Gui.Get<ListView>(oList, "m_lvItems").Items[0].Selected = true;
+            Gui.Answer(() => Gui.Call(oList, "Edit"), (f, n) => Ok(f, ("m_nupImportoCommessa", 55000))); // the amounts not retyped are kept
+            oCommessa = (Commessa)Handler<CommesseHandler>("Commessa").Read(new RecordKey("IdCommessa", 1));
+            Assert.Equal((55000f, 1200f, 350f), (oCommessa.ImportoCommessa, oCommessa.CostiFissi, oCommessa.Spese));
 
             Handler<CommesseHandler>("Commessa").Create(new Commessa { CodiceCommessa = "C2", DataInizio = DateTime.Today, DataFine = DateTime.Today });
             Gui.Call(oList, "PopulateItems");
             Assert.Equal((1, false), (Gui.Get<ListView>(oList, "m_lvItems").Items.Count, Gui.Get<Button>(oList, "m_btnNewItem").Enabled));
         }
 
-        [Fact] // projects, free edition: the list keeps one project and disables New; the dialog keeps two activities and disables adding
+        [Fact] // projects, free edition: the list keeps one project and disables New; the dialog shows its job order, keeps two activities and disables adding
         public void Progetti_FreeEditionLimits()
         {
             Commessa oCommessa = new Commessa { CodiceCommessa = "C1", DataInizio = DateTime.Today, DataFine = DateTime.Today };
@@ -190,14 +195,14 @@ namespace WorkTrackerLite.Tests
             ListView oItems = Gui.Get<ListView>(oList, "m_lvItems");
             Assert.Equal((1, false), (oItems.Items.Count, Gui.Get<Button>(oList, "m_btnNewItem").Enabled));
             oItems.Items[0].Selected = true;
-            (int, bool) oAttivita = default;
+            (int, int, bool) oDialog = default;
             Gui.Answer(() => Gui.Call(oList, "Edit"), (f, n) =>
             {
                 Control oActivities = Gui.Get<Control>(f, "m_ctrlAttivitaList");
-                oAttivita = (Gui.Get<ListView>(oActivities, "m_lvEntitiesList").Items.Count, Gui.Get<Button>(oActivities, "m_btnAddEntity").Enabled);
+                oDialog = (Gui.Get<ComboBox>(f, "m_cmbCommessa").SelectedIndex, Gui.Get<ListView>(oActivities, "m_lvEntitiesList").Items.Count, Gui.Get<Button>(oActivities, "m_btnAddEntity").Enabled);
                 Gui.Press(f, "m_btnCancel");
             });
-            Assert.Equal((2, false), oAttivita);
+            Assert.Equal((0, 2, false), oDialog);
         }
 
         [Fact] // activities: planned time "1d 2h 30m" (8-h days), a bad format refused, closed flag, fixed planned cost, developers from the checklist at their current rate
