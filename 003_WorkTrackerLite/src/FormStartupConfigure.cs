@@ -10,7 +10,6 @@ using System.Diagnostics;
 using WorkTrackerLite.BusinessLayer;
 using WorkTrackerLite.CompactDataLayer;
 using MiveRo.Framework.Data;
-using MiveRo.Framework.Data.Metadata;
 
 namespace WorkTrackerLite
 {

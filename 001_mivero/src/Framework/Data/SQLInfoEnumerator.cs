@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Sql;
 
-namespace MiveRo.Framework.Data.Metadata
+namespace MiveRo.Framework.Data
 {
 	/// <summary>
 	/// Elenca i server SQL Server visibili in rete.
