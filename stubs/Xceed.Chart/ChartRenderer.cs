@@ -96,25 +96,8 @@ namespace Xceed.Chart
                     float width = Math.Max(10f, area.Width - 2 * inset);
                     y += m_oBounds.Height * l.VerticalMargin / 100f;
                     SizeF size = g.MeasureString(l.Text, f, (int)width, sf);
-                    RectangleF rect = new RectangleF(area.Left + inset, y, width, size.Height);
-                    if (l.TextProps.Backplane.Visible)
-                    {
-                        RectangleF plane = new RectangleF(rect.Left + (width - size.Width) / 2 - 6, y - 3, size.Width + 12, size.Height + 6);
-                        g.FillRectangle(Brushes.White, plane);
-                        g.DrawRectangle(Pens.Gray, plane.X, plane.Y, plane.Width, plane.Height);
-                        rect.Offset(0, 3);
-                        y += 6;
-                    }
-                    Shadow sh = l.TextProps.Shadow;
-                    if (sh.Type != ShadowType.None)
-                    {
-                        RectangleF sr = rect;
-                        sr.Offset(sh.Offset);
-                        using (Brush b = new SolidBrush(sh.Color))
-                            g.DrawString(l.Text, f, b, sr, sf);
-                    }
                     using (Brush b = new SolidBrush(TextColor(l.TextProps.FillEffect)))
-                        g.DrawString(l.Text, f, b, rect, sf);
+                        g.DrawString(l.Text, f, b, new RectangleF(area.Left + inset, y, width, size.Height), sf);
                     y += size.Height + 6;
                 }
             }
@@ -219,9 +202,8 @@ namespace Xceed.Chart
             float labelWidth = 0;
             for (int k = 0; k <= ticks; k++)
                 labelWidth = Math.Max(labelWidth, g.MeasureString((lo + k * step).ToString("0.##"), m_oFont).Width);
-            int rows = !xAxis.Visible ? 0 : xAxis.StaggerTexts ? 2 : 1;
             RectangleF plot = RectangleF.FromLTRB(area.Left + labelWidth + 6, area.Top + m_fRowHeight + 4,
-                area.Right - 4, area.Bottom - rows * (m_fRowHeight + 2) - 6);
+                area.Right - 4, area.Bottom - (xAxis.Visible ? m_fRowHeight + 2 : 0) - 6);
             if (plot.Width < 10 || plot.Height < 10)
                 return;
             Func<double, float> Y = v => plot.Bottom - (float)((v - lo) / (hi - lo)) * plot.Height;
@@ -254,7 +236,10 @@ namespace Xceed.Chart
                     float x = plot.Left + i * groupWidth + groupWidth * 0.125f + si * barWidth;
                     float y0 = Y(0), y1 = Y(s.Values[i]);
                     RectangleF bar = RectangleF.FromLTRB(x + 1, Math.Min(y0, y1), x + Math.Max(2, barWidth - 1), Math.Max(Math.Max(y0, y1), Math.Min(y0, y1) + 1));
-                    DrawBar(s, bar, color);
+                    using (Brush b = new SolidBrush(color))
+                        g.FillRectangle(b, bar);
+                    using (Pen p = new Pen(ControlPaint.Dark(color)))
+                        g.DrawRectangle(p, bar.X, bar.Y, bar.Width, bar.Height);
                     if (s.DataLabels.Mode == DataLabelsMode.Every)
                     {
                         string text = FormatText(s.DataLabels.Format, s, i);
@@ -273,57 +258,10 @@ namespace Xceed.Chart
                 {
                     string text = xAxis.DimensionScale.AutoLabels ? (i + 1).ToString()
                         : i < xAxis.Labels.Count ? xAxis.Labels[i] : "";
-                    int row = xAxis.StaggerTexts ? i % 2 : 0;
-                    float width = xAxis.StaggerTexts ? 2 * groupWidth : groupWidth;
-                    float cx = plot.Left + (i + 0.5f) * groupWidth;
                     g.DrawString(text, m_oFont, Brushes.Black,
-                        new RectangleF(cx - width / 2, plot.Bottom + 4 + row * (m_fRowHeight + 2), width, m_fRowHeight + 1), center);
+                        new RectangleF(plot.Left + i * groupWidth, plot.Bottom + 4, groupWidth, m_fRowHeight + 1), center);
                 }
             }
-        }
-
-        private void DrawBar(BarSeries s, RectangleF bar, Color color)
-        {
-            if (s.Shadow.Type != ShadowType.None)
-            {
-                using (Brush b = new SolidBrush(s.Shadow.Color))
-                    g.FillRectangle(b, bar.X + s.Shadow.Offset.X, bar.Y + s.Shadow.Offset.Y, bar.Width, bar.Height);
-            }
-            if (s.BarStyle == BarStyle.Cylinder)
-            {
-                // Shaded from the sides to a light band left of the middle, so the bar looks round.
-                using (LinearGradientBrush b = new LinearGradientBrush(new RectangleF(bar.X - 1, bar.Y, bar.Width + 2, bar.Height + 1), color, color, LinearGradientMode.Horizontal))
-                {
-                    ColorBlend blend = new ColorBlend();
-                    blend.Colors = new[] { ControlPaint.Dark(color), ControlPaint.LightLight(color), color, ControlPaint.Dark(color) };
-                    blend.Positions = new[] { 0f, 0.35f, 0.65f, 1f };
-                    b.InterpolationColors = blend;
-                    g.FillRectangle(b, bar);
-                }
-            }
-            else
-            {
-                using (Brush b = new SolidBrush(color))
-                    g.FillRectangle(b, bar);
-            }
-            using (Pen p = new Pen(ControlPaint.Dark(color)))
-                g.DrawRectangle(p, bar.X, bar.Y, bar.Width, bar.Height);
-            if (s.Markers.Visible)
-            {
-                Color mc = s.Markers.FillEffect.Color.IsEmpty ? color : s.Markers.FillEffect.Color;
-                float mw = s.Markers.Width * 2, mh = s.Markers.Height * 2;
-                using (Brush b = new SolidBrush(mc))
-                    g.FillEllipse(b, bar.X + bar.Width / 2 - mw / 2, bar.Y - mh / 2, mw, mh);
-            }
-        }
-
-        /// <summary>Point on the ellipse (centre c, radii rx, ry) in the direction of the angle, in degrees.</summary>
-        private static PointF OnEllipse(PointF c, float rx, float ry, double degrees)
-        {
-            double a = degrees * Math.PI / 180;
-            double cos = Math.Cos(a), sin = Math.Sin(a);
-            double r = rx * ry / Math.Sqrt(ry * ry * cos * cos + rx * rx * sin * sin);
-            return new PointF(c.X + (float)(r * cos), c.Y + (float)(r * sin));
         }
 
         private void DrawPie(Rectangle area, PieSeries p)
@@ -346,73 +284,35 @@ namespace Xceed.Chart
             }
             float side = labels ? Math.Min(textWidth, area.Width / 4f) + 30 : 10;
             float vside = labels ? m_fRowHeight + 20 : 10;
-            float availWidth = area.Width - 2 * side, availHeight = area.Height - 2 * vside;
-            bool perspective = m_oChart.View.Projection == PredefinedProjection.Perspective;
-            float ratio = perspective ? 0.6f : 1f;
-            float depthPart = perspective ? Math.Max(0f, m_oChart.Depth) / 200f : 0f;
             float size = Math.Max(20f, Math.Min(150f, m_oChart.Width)) / 150f;
-            float diameter = Math.Min(availWidth, availHeight / (ratio + depthPart)) * size;
+            float diameter = Math.Min(area.Width - 2 * side, area.Height - 2 * vside) * size;
             if (diameter < 10)
                 return;
-            float rx = diameter / 2, ry = diameter * ratio / 2, depth = diameter * depthPart;
-            PointF c = new PointF(area.Left + area.Width / 2f, area.Top + area.Height / 2f - depth / 2);
+            float r = diameter / 2;
+            PointF c = new PointF(area.Left + area.Width / 2f, area.Top + area.Height / 2f);
+            RectangleF rect = new RectangleF(c.X - r, c.Y - r, diameter, diameter);
 
-            int n = p.Values.Count;
-            float[] start = new float[n], sweep = new float[n];
-            PointF[] offset = new PointF[n];
-            Color[] colors = new Color[n];
             float angle = p.BeginAngle;
-            for (int i = 0; i < n; i++)
-            {
-                start[i] = angle;
-                sweep[i] = p.Values[i] > 0 ? (float)(360 * p.Values[i] / total) : 0;
-                angle += sweep[i];
-                double mid = (start[i] + sweep[i] / 2) * Math.PI / 180;
-                float d = (float)(p.Detachments[i] / 100 * rx);
-                offset[i] = new PointF((float)(d * Math.Cos(mid)), (float)(d * Math.Sin(mid) * ratio));
-                colors[i] = p.Fills[i].Color.IsEmpty ? Color.Gray : p.Fills[i].Color;
-            }
-
-            RectangleF top = new RectangleF(c.X - rx, c.Y - ry, 2 * rx, 2 * ry);
-            for (int layer = (int)depth; layer >= 1; layer--)
-            {
-                for (int i = 0; i < n; i++)
-                {
-                    if (sweep[i] <= 0)
-                        continue;
-                    using (Brush b = new SolidBrush(ControlPaint.Dark(colors[i], 0.1f)))
-                        g.FillPie(b, top.X + offset[i].X, top.Y + offset[i].Y + layer, top.Width, top.Height, start[i], sweep[i]);
-                }
-            }
             using (Pen border = new Pen(p.PieBorder.Color))
             {
-                for (int i = 0; i < n; i++)
+                for (int i = 0; i < texts.Length; i++)
                 {
-                    if (sweep[i] <= 0)
+                    if (p.Values[i] <= 0)
                         continue;
-                    using (Brush b = new SolidBrush(colors[i]))
-                        g.FillPie(b, top.X + offset[i].X, top.Y + offset[i].Y, top.Width, top.Height, start[i], sweep[i]);
-                    g.DrawPie(border, top.X + offset[i].X, top.Y + offset[i].Y, top.Width, top.Height, start[i], sweep[i]);
+                    float sweep = (float)(360 * p.Values[i] / total);
+                    using (Brush b = new SolidBrush(p.Fills[i].Color.IsEmpty ? Color.Gray : p.Fills[i].Color))
+                        g.FillPie(b, rect.X, rect.Y, rect.Width, rect.Height, angle, sweep);
+                    g.DrawPie(border, rect.X, rect.Y, rect.Width, rect.Height, angle, sweep);
+                    if (labels)
+                    {
+                        // The text sits just outside the rim, at the middle of the slice.
+                        double mid = (angle + sweep / 2) * Math.PI / 180;
+                        float tx = c.X + (float)((r + 6) * Math.Cos(mid)), ty = c.Y + (float)((r + 6) * Math.Sin(mid));
+                        SizeF ts = g.MeasureString(texts[i], m_oFont);
+                        g.DrawString(texts[i], m_oFont, Brushes.Black, Math.Cos(mid) >= 0 ? tx : tx - ts.Width, ty - ts.Height / 2);
+                    }
+                    angle += sweep;
                 }
-            }
-            if (!labels)
-                return;
-
-            // Spider labels: a leader line from the rim of each slice out to its text.
-            for (int i = 0; i < n; i++)
-            {
-                if (sweep[i] <= 0)
-                    continue;
-                double mid = start[i] + sweep[i] / 2;
-                PointF sc = new PointF(c.X + offset[i].X, c.Y + offset[i].Y);
-                PointF rim = OnEllipse(sc, rx, ry, mid);
-                PointF knee = OnEllipse(sc, rx + 14, ry + 14, mid);
-                bool rightSide = Math.Cos(mid * Math.PI / 180) >= 0;
-                PointF end = new PointF(knee.X + (rightSide ? 12 : -12), knee.Y);
-                g.DrawLines(Pens.DimGray, new[] { rim, knee, end });
-                SizeF ts = g.MeasureString(texts[i], m_oFont);
-                float tx = rightSide ? end.X + 2 : end.X - 2 - ts.Width;
-                g.DrawString(texts[i], m_oFont, Brushes.Black, tx, end.Y - ts.Height / 2);
             }
         }
     }

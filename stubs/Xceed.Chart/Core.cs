@@ -41,7 +41,7 @@ namespace Xceed.Chart.Core
     {
     }
 
-    /// <summary>The projection the chart is seen with: Front is flat, Perspective tilts pies and gives them depth.</summary>
+    /// <summary>The projection is only kept: charts are always drawn flat.</summary>
     public class ChartView
     {
         public PredefinedProjection Projection { get; private set; } = PredefinedProjection.Front;
@@ -60,7 +60,6 @@ namespace Xceed.Chart.Core
         public bool Visible { get; set; } = true;
         public DimensionScale DimensionScale { get; } = new DimensionScale();
         public List<string> Labels { get; } = new List<string>();
-        /// <summary>True: category texts alternate between two rows so that they do not overlap.</summary>
         public bool StaggerTexts { get; set; }
     }
 
@@ -71,7 +70,6 @@ namespace Xceed.Chart.Core
 
         public ChartView View { get; } = new ChartView();
         public SeriesCollection Series { get; } = new SeriesCollection();
-        /// <summary>Depth of a perspective pie, in percent of its diameter × 2.</summary>
         public float Depth { get; set; } = 10f;
         /// <summary>Size of a pie: 150 fills the plot area, 20 is the smallest used.</summary>
         public float Width { get; set; } = 100f;
@@ -142,10 +140,9 @@ namespace Xceed.Chart.Core
 
         public BarStyle BarStyle { get; set; } = BarStyle.Bar;
         public FillEffect BarFillEffect { get; set; } = new FillEffect(Color.SteelBlue);
-        /// <summary>Drawn as a small ellipse on top of each bar when Visible.</summary>
         public Markers Markers { get; } = new Markers();
         public Shadow Shadow { get; } = new Shadow();
-        /// <summary>Kept for the callers: all bar series of a chart are drawn side by side.</summary>
+        /// <summary>Kept for the callers, as are BarStyle, Markers and Shadow: all bar series of a chart are drawn side by side, flat.</summary>
         public MultiBarMode MultiBarMode { get; set; } = MultiBarMode.Series;
 
         public void Add(double value) { Values.Add(value); }
@@ -166,7 +163,6 @@ namespace Xceed.Chart.Core
     public class PieSeries : SeriesBase
     {
         internal readonly List<FillEffect> Fills = new List<FillEffect>();
-        internal readonly List<double> Detachments = new List<double>();
 
         public LineProps PieBorder { get; } = new LineProps();
         public SeriesLegend Legend { get; } = new SeriesLegend();
@@ -175,11 +171,10 @@ namespace Xceed.Chart.Core
         /// <summary>Angle in degrees, clockwise from 3 o'clock, where the first slice starts.</summary>
         public int BeginAngle { get; set; }
 
-        /// <summary>Adds a slice; detachment moves it out of the pie, in percent of the radius.</summary>
+        /// <summary>Adds a slice; slices are not detached.</summary>
         public void AddPie(double value, double detachment, string label, FillEffect fillEffect)
         {
             Values.Add(value);
-            Detachments.Add(detachment);
             Labels.Add(label);
             Fills.Add(fillEffect ?? new FillEffect());
         }

@@ -1,8 +1,8 @@
 // Stand-in for Xceed Chart for .NET (commercial, not served by any package registry).
-// Xceed.Chart.Standard.Docking: imported by FormProgettiList; holds the panel drawn behind a text.
+// Xceed.Chart.Standard.Docking: imported by FormProgettiList.
 namespace Xceed.Chart.Standard.Docking
 {
-    /// <summary>The panel drawn behind a chart label when Visible.</summary>
+    /// <summary>Kept for the callers; the panel is not drawn.</summary>
     public class Backplane
     {
         public bool Visible { get; set; } = true;

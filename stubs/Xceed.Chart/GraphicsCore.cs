@@ -19,13 +19,12 @@ namespace Xceed.Chart.GraphicsCore
 
     public enum ShadowType { None, Solid, GaussianBlur }
 
-    /// <summary>A shadow drawn under a bar or a text, moved by Offset pixels.</summary>
+    /// <summary>Kept for the callers; shadows are not drawn.</summary>
     public class Shadow
     {
         public ShadowType Type { get; set; } = ShadowType.None;
         public Color Color { get; set; } = Color.FromArgb(80, 0, 0, 0);
         public PointF Offset { get; set; } = new PointF(2, 2);
-        /// <summary>Kept for the callers; shadows are drawn with hard edges.</summary>
         public float FadeArea { get; set; }
     }
 
