@@ -66,14 +66,14 @@ namespace mivero.windows.forms.CommonForms
         {
             DbConnectionStringBuilder oBuilder = ParseConnectionString(m_sConnectionString);
 
-            m_cbServers.Text = GetValue(oBuilder, "Data Source", "Server");
-            m_cbDatabases.Text = GetValue(oBuilder, "Initial Catalog", "Database");
+            m_cbServers.Text = GetValue(oBuilder, "Data Source");
+            m_cbDatabases.Text = GetValue(oBuilder, "Initial Catalog");
 
-            string sIntegrated = GetValue(oBuilder, "Integrated Security", "Trusted_Connection").ToLowerInvariant();
+            string sIntegrated = GetValue(oBuilder, "Integrated Security").ToLowerInvariant();
             m_ckbWindowsAuthentication.Checked = (sIntegrated == "true" || sIntegrated == "sspi" || sIntegrated == "yes");
 
-            m_txtUser.Text = GetValue(oBuilder, "User ID", "UID");
-            m_txtPassword.Text = GetValue(oBuilder, "Password", "PWD");
+            m_txtUser.Text = GetValue(oBuilder, "User ID");
+            m_txtPassword.Text = GetValue(oBuilder, "Password");
             UpdateAuthenticationControls();
         }
 
@@ -84,20 +84,20 @@ namespace mivero.windows.forms.CommonForms
         {
             DbConnectionStringBuilder oBuilder = ParseConnectionString(m_sConnectionString);
 
-            SetValue(oBuilder, m_cbServers.Text.Trim(), "Data Source", "Server");
-            SetValue(oBuilder, m_cbDatabases.Text.Trim(), "Initial Catalog", "Database");
+            SetValue(oBuilder, m_cbServers.Text.Trim(), "Data Source");
+            SetValue(oBuilder, m_cbDatabases.Text.Trim(), "Initial Catalog");
 
             if (m_ckbWindowsAuthentication.Checked)
             {
-                SetValue(oBuilder, "True", "Integrated Security", "Trusted_Connection");
-                SetValue(oBuilder, "", "User ID", "UID");
-                SetValue(oBuilder, "", "Password", "PWD");
+                SetValue(oBuilder, "True", "Integrated Security");
+                SetValue(oBuilder, "", "User ID");
+                SetValue(oBuilder, "", "Password");
             }
             else
             {
-                SetValue(oBuilder, "", "Integrated Security", "Trusted_Connection");
-                SetValue(oBuilder, m_txtUser.Text, "User ID", "UID");
-                SetValue(oBuilder, m_txtUser.Text.Length > 0 ? m_txtPassword.Text : "", "Password", "PWD");
+                SetValue(oBuilder, "", "Integrated Security");
+                SetValue(oBuilder, m_txtUser.Text, "User ID");
+                SetValue(oBuilder, m_txtUser.Text.Length > 0 ? m_txtPassword.Text : "", "Password");
             }
 
             // Unchanged settings give back the string as it was written (the builder lower-cases
@@ -111,47 +111,24 @@ namespace mivero.windows.forms.CommonForms
 
         private static DbConnectionStringBuilder ParseConnectionString(string sConnectionString)
         {
-            DbConnectionStringBuilder oBuilder = new DbConnectionStringBuilder();
-            try
-            {
-                oBuilder.ConnectionString = sConnectionString;
-            }
-            catch (ArgumentException)
-            {
-                // A malformed string is shown as empty fields.
-                oBuilder.Clear();
-            }
-            return oBuilder;
+            return new DbConnectionStringBuilder { ConnectionString = sConnectionString };
         }
 
-        /// <summary>
-        /// Legge la prima chiave presente fra i sinonimi dati
-        /// </summary>
-        private static string GetValue(DbConnectionStringBuilder oBuilder, params string[] asKeys)
+        private static string GetValue(DbConnectionStringBuilder oBuilder, string sKey)
         {
             object oValue;
-            foreach (string sKey in asKeys)
-            {
-                if (oBuilder.TryGetValue(sKey, out oValue) && oValue != null)
-                {
-                    return oValue.ToString();
-                }
-            }
-            return "";
+            return oBuilder.TryGetValue(sKey, out oValue) && oValue != null ? oValue.ToString() : "";
         }
 
         /// <summary>
-        /// Scrive il valore sulla prima chiave togliendo i sinonimi; un valore vuoto toglie la chiave
+        /// Scrive il valore sulla chiave; un valore vuoto toglie la chiave
         /// </summary>
-        private static void SetValue(DbConnectionStringBuilder oBuilder, string sValue, params string[] asKeys)
+        private static void SetValue(DbConnectionStringBuilder oBuilder, string sValue, string sKey)
         {
-            foreach (string sKey in asKeys)
-            {
-                oBuilder.Remove(sKey);
-            }
+            oBuilder.Remove(sKey);
             if (!String.IsNullOrEmpty(sValue))
             {
-                oBuilder[asKeys[0]] = sValue;
+                oBuilder[sKey] = sValue;
             }
         }
 
