@@ -175,9 +175,6 @@ namespace mivero.windows.forms.wizard {
         public int SelectedIndex {
             get { return m_iSelectedIndex; }
             set {
-                if (value < -1 || value >= m_oPages.Count) {
-                    throw new ArgumentOutOfRangeException("SelectedIndex");
-                }
                 m_iSelectedIndex = value;
                 ActivatePage();
             }
