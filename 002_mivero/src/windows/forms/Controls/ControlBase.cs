@@ -4,7 +4,6 @@ namespace mivero.windows.forms.Controls {
 	using System.Windows.Forms;
 	using mivero.Logger;
 	using mivero.undo;
-	using mivero.windows.forms.CommonForms;
 
 	/// <summary>
 	/// Classe base dei controlli: gemella UserControl di <see cref="FormBase"/>
@@ -129,41 +128,8 @@ namespace mivero.windows.forms.Controls {
 			Enabled = !bValue;
 		}
 		#endregion
-		#region Main applicativo
-
-		// Metodo che registra un messaggio nel log applicativo
-		protected void SafeLog(string sLogMessage, LogLevels oLogLevel) {
-			if (LogListener.RegisteredLoggersCount > 0) {
-				LogListener.Log(sLogMessage, oLogLevel) ;
-			}
-			else if (m_oLogger!=null) {
-				m_oLogger.Log(sLogMessage, oLogLevel);
-			}
-			else
-			{
-				VSDiagnosticLogger.Diagnostic.DiagnosticLog(ApplicationLayers.Presentation, SeverityLevels.Error, "Logger non disponibile per " + ToString(), null, new string[] { "L'applicazione non ha un logger" });
-			}
-		}
-		
-		protected void SafeLog(string sLogMessage) {
-			SafeLog(sLogMessage, LogLevels.Info);
-		}
-		#endregion
 		#region Gestione errori
 
-		/// <summary>
-		/// Notifica un'eccezione generica
-		/// </summary>
-		/// <param name="oException">l'eccezione lanciata</param>
-		protected virtual void NotifyError(Exception oException) {
-			SafeLog("Eccezione: " + oException.Message, LogLevels.Error);
-			SafeLog("Stack Trace: " + oException.StackTrace, LogLevels.Error);
-			
-			FormException oFormException = new FormException();
-			oFormException.SetException(oException);
-			oFormException.ShowDialog();
-		}
-		
 		/// <summary>
 		/// Cancella il messaggio di errore di un controllo 
 		/// </summary>
