@@ -298,6 +298,14 @@ namespace MiveRo.Framework.Windows.ViewModels
             if (m_eState == ViewModelState.Empty)
                 SetCollection();
 
+            // A new item is filled from its entity as the wrapped items are, so GetCollection can
+            // write it back, and it is followed like them; the handler is detached first so an
+            // item added again is not followed twice.
+            if (oItem.State == ViewModelState.Empty)
+                oItem.SetEntity();
+            oItem.StateChanged -= new EventHandler<StateChangedEventArgs>(ContainedViewModelStateChanged);
+            oItem.StateChanged += new EventHandler<StateChangedEventArgs>(ContainedViewModelStateChanged);
+
             // Re-adding an item that is pending deletion cancels that deletion rather than
             // recording a new add, so the model is not changed twice.
             if (m_oDeletedList.Contains(oItem))

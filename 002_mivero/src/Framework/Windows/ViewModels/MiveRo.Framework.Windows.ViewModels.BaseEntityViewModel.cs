@@ -208,12 +208,19 @@ namespace MiveRo.Framework.Windows.ViewModels
 		#region ************* IViewModel Members *************
 
 		/// <summary>
-		/// Entity used for get/set values.
+		/// Entity used for get/set values. Setting it hands the entity's child lists and records to
+		/// the child view models (AssignModel), after the handlers taken for the previous entity
+		/// have been removed (UnassignModel).
 		/// </summary>
 		public virtual T Model
 		{
 			get { return m_oEntity; }
-			set { m_oEntity = value; }
+			set
+			{
+				if (m_oEntity != null) { UnassignModel(m_oEntity); }
+				m_oEntity = value;
+				if (m_oEntity != null) { AssignModel(m_oEntity); }
+			}
 		}
 
 		/// <summary>
