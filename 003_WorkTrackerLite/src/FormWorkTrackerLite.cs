@@ -183,6 +183,7 @@ namespace WorkTrackerLite
 				MessageBox.Show(WorkTrackerLite.Properties.Resources.FormWorkTrackerLite_Msg_Text_UserNotAuthorized, WorkTrackerLite.Properties.Resources.FormWorkTrackerLite_Msg_Title_UserNotAuthorized, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Close();
 				Application.Exit();
+				Environment.Exit(0);
 			}
 
 			// Developers are matched on the full Windows identity name, which must equal the
@@ -235,6 +236,7 @@ namespace WorkTrackerLite
 					{
 						Close();
 						Application.Exit();
+						Environment.Exit(0);
 					}
 					else
 					{
@@ -267,6 +269,7 @@ namespace WorkTrackerLite
 					{
 						Close();
 						Application.Exit();
+						Environment.Exit(0);
 						return ;
 					}
 				}
