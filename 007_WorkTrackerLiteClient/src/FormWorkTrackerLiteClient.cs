@@ -924,6 +924,8 @@ namespace WorkTrackerLiteClient
                     }
                 }
 
+                // The program exits: the tray icon goes with it, while the display is still open.
+                m_niWorkTrackerLiteClient.Dispose();
                 return;
             }
 
@@ -1566,6 +1568,7 @@ namespace WorkTrackerLiteClient
             oForm.AttivitaHandler = this.m_oAttivitaHandler;
             oForm.TimeRecordsHandler = this.m_oTimeRecordsHandler;
             oForm.ShowDialog();
+            oForm.Dispose();
         }
 
         // Apre il tool di amministrazione in base alla chiave di registro

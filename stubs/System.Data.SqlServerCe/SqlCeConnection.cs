@@ -24,8 +24,9 @@ namespace System.Data.SqlServerCe
 
         /// <summary>
         /// "Data Source=C:\dir\CompactDb\wtlcompact.sdf;Persist Security Info=False;" becomes
-        /// "Data Source=C:/dir/CompactDb/wtlcompact.sdf": forward slashes, and the keyword
-        /// SQLite does not know is dropped.
+        /// "Data Source=C:/dir/CompactDb/wtlcompact.sdf;FailIfMissing=True": forward slashes, the
+        /// keyword SQLite does not know is dropped, and a missing file is refused, as SQL Server
+        /// Compact refuses it, instead of being created.
         /// </summary>
         private static string ToSqlite(string sConnectionString)
         {
@@ -36,6 +37,7 @@ namespace System.Data.SqlServerCe
             {
                 oBuilder["Data Source"] = oBuilder["Data Source"].ToString().Replace('\\', '/');
             }
+            oBuilder["FailIfMissing"] = true;
             return oBuilder.ConnectionString;
         }
 

@@ -1,26 +1,29 @@
 using System;
-using System.Configuration;
 using System.Data.SqlServerCe;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security.Principal;
-using System.Windows.Forms;
+using System.Threading;
+using System.Xml;
+using System.Xml.Linq;
 using Xunit;
 
 namespace WorkTrackerLite.Tests
 {
     /// <summary>
-    /// The tray client's start (issue 8) through its own main form: the steps of its Load that need
-    /// the database, in Load's order, on a fresh database holding the Windows user, one pay rate and
-    /// two open activities and one closed one assigned to that user. No message box opens on this path.
-    /// (IsAutoStartActive, the Run-key step, names the entry assembly, which the test host lacks.)
+    /// The tray client's start, as the README starts it: its build output with the shipped config
+    /// in a WtlClient folder, beside a WtlAdmin folder whose database holds the Windows user, one pay
+    /// rate and two open activities and one closed one assigned to that user. The client finds the
+    /// database by itself, logs the user in and writes the user's open activities to its cache.
     /// </summary>
-    [Collection(AdminScreensTests.Registry)]
     public class ClientStartTests
     {
-        [Fact] // issue 8: the start finds the database, logs the Windows user in and lists that user's open activities only
+        [Fact] // the start finds the admin's database from the shipped config, logs the Windows user in and lists that user's open activities only
         public void Start_ListsTheUsersOpenActivities()
         {
+            string sRoot = Path.Combine(Path.GetTempPath(), "wtl-" + Guid.NewGuid().ToString("N"));
+            string sClient = Path.Combine(sRoot, "WtlClient"), sCache = Path.Combine(sClient, "wtlclient.cache");
             using (CompactDb oDb = new CompactDb())
             using (SqlCeConnection oConnection = new SqlCeConnection { ConnectionString = oDb.ConnectionString })
             {
@@ -34,25 +37,39 @@ namespace WorkTrackerLite.Tests
                     "INSERT INTO AttivitaSviluppatori (IdSviluppatore, IdAttivita, IdRetribuzione) VALUES (1, 1, 1), (1, 2, 1), (1, 3, 1);" }.ExecuteNonQuery();
                 oConnection.Close();
 
-                // The client's settings class is internal; its ConnectionString is set in memory only.
-                ApplicationSettingsBase oSettings = (ApplicationSettingsBase)typeof(WorkTrackerLiteClient.FormWorkTrackerLiteClient).Assembly
-                    .GetType("WorkTrackerLiteClient.Properties.Settings").GetProperty("Default").GetValue(null);
-                object oSaved = oSettings["ConnectionString"];
-                oSettings["ConnectionString"] = oDb.ConnectionString;
+                Directory.CreateDirectory(Path.Combine(sRoot, "WtlAdmin", "CompactDb"));
+                File.Copy(oDb.FilePath, Path.Combine(sRoot, "WtlAdmin", "CompactDb", "wtlcompact.sdf"));
+            }
+            string sBuild = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../build/WtlClient"));
+            foreach (string sFile in Directory.GetFiles(sBuild, "*", SearchOption.AllDirectories))
+            {
+                string sCopy = Path.Combine(sClient, sFile.Substring(sBuild.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(sCopy));
+                File.Copy(sFile, sCopy);
+            }
+            File.Delete(sCache);
+
+            ProcessStartInfo oStart = new ProcessStartInfo("mono", "WorkTrackerLiteClient.exe") { WorkingDirectory = sClient, UseShellExecute = false };
+            oStart.EnvironmentVariables["HOME"] = Path.Combine(sRoot, "home");
+            oStart.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process oClient = Process.Start(oStart))
+            {
                 try
                 {
-                    using (WorkTrackerLiteClient.FormWorkTrackerLiteClient oClient = new WorkTrackerLiteClient.FormWorkTrackerLiteClient())
+                    XDocument oCache = null;
+                    for (DateTime dtEnd = DateTime.Now.AddSeconds(60); oCache == null && DateTime.Now < dtEnd && !oClient.HasExited; Thread.Sleep(200))
                     {
-                        Assert.True((bool)Gui.Call(oClient, "InitializeHandlers"));
-                        Assert.True((bool)Gui.Call(oClient, "ApplicationLogin"));
-                        Assert.True((bool)Gui.Call(oClient, "ReadAttivitaList"));
-                        Assert.Equal(new[] { "P1 - Analisi", "P1 - Sviluppo" },
-                            Gui.Get<ComboBox>(oClient, "m_cmbAttivita").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+                        try { oCache = XDocument.Load(sCache); } catch (IOException) { } catch (XmlException) { }
                     }
+                    Assert.NotNull(oCache);
+                    Assert.Equal(WindowsIdentity.GetCurrent().Name, oCache.Root.Element("Sviluppatore").Element("UtenteWindows").Value);
+                    Assert.Equal(new[] { "Analisi", "Sviluppo" }, oCache.Root.Element("ElencoAttivita").Elements("Attivita").Select(o => o.Element("Descrizione").Value).ToArray());
                 }
                 finally
                 {
-                    oSettings["ConnectionString"] = oSaved;
+                    if (!oClient.HasExited) oClient.Kill();
+                    oClient.WaitForExit();
+                    Directory.Delete(sRoot, true);
                 }
             }
         }

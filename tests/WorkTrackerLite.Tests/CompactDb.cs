@@ -16,9 +16,12 @@ namespace WorkTrackerLite.Tests
 
         public string ConnectionString { get; }
 
+        public string FilePath => Path.Combine(m_sDir, "wtlcompact.sdf");
+
         public CompactDb()
         {
             Directory.CreateDirectory(m_sDir);
+            File.Create(FilePath).Dispose(); // an empty file is an empty SQLite database
             ConnectionString = "Data Source=" + m_sDir + "\\wtlcompact.sdf;Persist Security Info=False;";
             using (SqlCeConnection oConnection = new SqlCeConnection { ConnectionString = ConnectionString })
             {
