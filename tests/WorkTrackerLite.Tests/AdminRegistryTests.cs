@@ -16,7 +16,7 @@ using Xunit;
 namespace WorkTrackerLite.Tests
 {
     /// <summary>
-    /// The admin's start (issue 5) and registry jobs (issue 6) through the program's own main form,
+    /// The admin's start and registry jobs through the program's own main form,
     /// FormsMap commands, list forms, dialogs, handlers and validators. Modal windows are answered
     /// as a user would. The refusal texts are those the start sets (InitializeApplication), here
     /// left at their defaults.
@@ -56,7 +56,7 @@ namespace WorkTrackerLite.Tests
             return oSviluppatore;
         }
 
-        [Fact] // issue 5: a first run adds the Windows user as WTL admin, with one current pay rate
+        [Fact] // a first run adds the Windows user as WTL admin, with one current pay rate
         public void Start_FirstRun_AddsTheWindowsUserAsAdmin()
         {
             List<string> asBoxes = new List<string>();

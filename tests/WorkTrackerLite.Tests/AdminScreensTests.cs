@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Linq;
-using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using MiveRo.Framework.Business;
@@ -17,7 +16,7 @@ using Xunit;
 namespace WorkTrackerLite.Tests
 {
     /// <summary>
-    /// The admin's time entry, report, analysis and chart screens (issue 7) through the forms' own
+    /// The admin's time entry, report, analysis and chart screens through the forms' own
     /// handlers (called by reflection, as their buttons and combos call them) on a database that
     /// the test fills with SQL. The forms take their handlers from the static
     /// EntityHandler.EntityHandlers registry, so tests that fill it share one collection.
@@ -58,123 +57,123 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
 
         public void Dispose() => m_oDb.Dispose();
 
-        [Fact] // Job 1: add to or replace the day's time; > 8 h and > 24 h ask first; a total of 0 deletes the record
+        [Fact] // add to or replace the day's time; > 8 h and > 24 h ask first; a total of 0 deletes the record
         public void InserimentoManuale_SetsTheDay()
         {
             FormInserimentoManuale oForm = new FormInserimentoManuale();
-            Call(oForm, "FormInserimentoManuale_Load");
+            Gui.Call(oForm, "FormInserimentoManuale_Load", oForm, EventArgs.Empty);
             Select<Sviluppatore>(oForm, "m_cbPersona", o => o.Cognome == "Rossi");
-            Assert.Equal(new[] { 1, 2 }, Get<ComboBox>(oForm, "m_cbAttivitaItems").Items.Cast<IdBusinessItem>().Select(o => o.ItemId)); // not the closed one
+            Assert.Equal(new[] { 1, 2 }, Gui.Get<ComboBox>(oForm, "m_cbAttivitaItems").Items.Cast<IdBusinessItem>().Select(o => o.ItemId)); // not the closed one
             Select<IdBusinessItem>(oForm, "m_cbAttivitaItems", o => o.ItemId == 2);
-            Get<DateTimePicker>(oForm, "m_dtDate").Value = new DateTime(2024, 3, 4);
+            Gui.Get<DateTimePicker>(oForm, "m_dtDate").Value = new DateTime(2024, 3, 4);
             Assert.Empty(Click(oForm, "m_btnCarica_Click"));
-            Assert.Equal("1d 0h 0m", Get<TextBox>(oForm, "m_txtTempoAttuale").Text);
+            Assert.Equal("1d 0h 0m", Gui.Get<TextBox>(oForm, "m_txtTempoAttuale").Text);
 
-            Get<TextBox>(oForm, "m_txtTempoSomma").Text = "1h 30m";
-            Assert.Equal("1d 1h 30m", Get<TextBox>(oForm, "m_txtNuovoTotale").Text);
+            Gui.Get<TextBox>(oForm, "m_txtTempoSomma").Text = "1h 30m";
+            Assert.Equal("1d 1h 30m", Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text);
             Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8", "FormInserimentoManuale_Msg_Title_TimeSaved"), Click(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
             Assert.Equal(570, Minutes(3, "2024-03-04"));
 
-            Get<RadioButton>(oForm, "m_rbSomma").Checked = false;
-            Get<RadioButton>(oForm, "m_rbNuovoTotale").Checked = true;
-            Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "4d";
-            Assert.Equal("2d 6h 30m", Get<TextBox>(oForm, "m_txtTempoSomma").Text);
+            Gui.Get<RadioButton>(oForm, "m_rbSomma").Checked = false;
+            Gui.Get<RadioButton>(oForm, "m_rbNuovoTotale").Checked = true;
+            Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "4d";
+            Assert.Equal("2d 6h 30m", Gui.Get<TextBox>(oForm, "m_txtTempoSomma").Text);
             Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over24"), Click(oForm, "m_btnAggiorna_Click", DialogResult.No));
             Assert.Equal(570, Minutes(3, "2024-03-04"));
 
-            Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "0m";
+            Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "0m";
             Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_TimeSaved"), Click(oForm, "m_btnAggiorna_Click", DialogResult.OK));
             Assert.Null(Minutes(3, "2024-03-04"));
 
             Select<IdBusinessItem>(oForm, "m_cbAttivitaItems", o => o.ItemId == 1);
-            Get<DateTimePicker>(oForm, "m_dtDate").Value = new DateTime(2024, 3, 6);
+            Gui.Get<DateTimePicker>(oForm, "m_dtDate").Value = new DateTime(2024, 3, 6);
             Click(oForm, "m_btnCarica_Click"); // an empty day gets a 0-minute record at once
-            Assert.Equal("0m", Get<TextBox>(oForm, "m_txtTempoAttuale").Text);
+            Assert.Equal("0m", Gui.Get<TextBox>(oForm, "m_txtTempoAttuale").Text);
             Assert.Equal(0, Minutes(2, "2024-03-06"));
         }
 
-        [Fact] // Job 2: revenue, fixed costs, expenses, staff cost (minutes / 60 × rate), profit
+        [Fact] // revenue, fixed costs, expenses, staff cost (minutes / 60 × rate), profit
         public void ReportCommessa_Economics()
         {
             ReportCommessaForm oForm = new ReportCommessaForm();
-            Call(oForm, "ReportCommessaForm_Load");
+            Gui.Call(oForm, "ReportCommessaForm_Load", oForm, EventArgs.Empty);
             Select<IdBusinessItem>(oForm, "m_cmbCommessa", o => o.ItemId == 1);
             Assert.Empty(Click(oForm, "m_btnAggiorna_Click"));
 
-            ListView.ListViewItemCollection aoRows = Get<ListView>(oForm, "m_lvTimeRecords").Items;
+            ListView.ListViewItemCollection aoRows = Gui.Get<ListView>(oForm, "m_lvTimeRecords").Items;
             // staff: root 240 min × 20 + Rossi 120 min × 30 + 720 min × 30 = 80 + 60 + 360
             Assert.Equal(new object[] { 3000.0, 1000.0, 200.0, 500, 1700.0, 1300.0 },
                 new[] { aoRows[0].Tag, aoRows[1].SubItems[1].Tag, aoRows[2].SubItems[1].Tag, aoRows[3].SubItems[1].Tag, aoRows[4].SubItems[1].Tag, aoRows[4].SubItems[2].Tag });
         }
 
-        [Fact] // Job 3: records of a period and job order; totals per activity × person and per day × person
+        [Fact] // records of a period and job order; totals per activity × person and per day × person
         public void ReportGiornate_Totals()
         {
             FormReportGiornate oForm = new FormReportGiornate();
-            Call(oForm, "FormReportGiornate_Load");
+            Gui.Call(oForm, "FormReportGiornate_Load", oForm, EventArgs.Empty);
             Select<IdBusinessItem>(oForm, "m_cbCommesse", o => o.ItemId == 1);
-            Get<DateTimePicker>(oForm, "m_dtDataInizio").Value = new DateTime(2024, 3, 1);
-            Get<DateTimePicker>(oForm, "m_dtDataFine").Value = new DateTime(2024, 3, 4);
+            Gui.Get<DateTimePicker>(oForm, "m_dtDataInizio").Value = new DateTime(2024, 3, 1);
+            Gui.Get<DateTimePicker>(oForm, "m_dtDataFine").Value = new DateTime(2024, 3, 4);
             Assert.Empty(Click(oForm, "m_btnAggiorna_Click"));
 
-            Assert.Equal(4, Get<ListView>(oForm, "m_lvTimeRecords").Items.Count);
-            Assert.Equal(((840 / 60.0).ToString("N2") + " h", "3 d"), (Get<TextBox>(oForm, "m_txtTimeTotal").Text, Get<TextBox>(oForm, "m_txtDayTotal").Text));
+            Assert.Equal(4, Gui.Get<ListView>(oForm, "m_lvTimeRecords").Items.Count);
+            Assert.Equal(((840 / 60.0).ToString("N2") + " h", "3 d"), (Gui.Get<TextBox>(oForm, "m_txtTimeTotal").Text, Gui.Get<TextBox>(oForm, "m_txtDayTotal").Text));
             Assert.Equal(new[] { "Analisi|Admin Root|4h 0m", "Analisi|Rossi Mario|2h 0m", "Sviluppo|Rossi Mario|1d 0h 0m" }, Rows(oForm, "m_lvActivityTotals"));
             string sDay1 = new DateTime(2024, 3, 1).ToShortDateString(), sDay2 = new DateTime(2024, 3, 2).ToShortDateString(), sDay4 = new DateTime(2024, 3, 4).ToShortDateString();
             Assert.Equal(new[] { sDay1 + "|Admin Root|1h 30m", sDay1 + "|Rossi Mario|2h 0m", sDay2 + "|Admin Root|2h 30m", sDay4 + "|Rossi Mario|1d 0h 0m" }, Rows(oForm, "m_lvDayTotals"));
         }
 
-        [Fact] // Job 4: plan vs actual in 8-h days and money, balances, yields; the drill-down's totals per person
+        [Fact] // plan vs actual in 8-h days and money, balances, yields; the drill-down's totals per person
         public void AnalisiCommessa_Balances()
         {
             FormAnalisiCommessa oForm = new FormAnalisiCommessa();
-            Call(oForm, "FormAnalisiCommessa_Load");
+            Gui.Call(oForm, "FormAnalisiCommessa_Load", oForm, EventArgs.Empty);
             Select<IdBusinessItem>(oForm, "m_cbCommessa", o => o.ItemId == 1);
 
-            Func<string, decimal> Value = s => Math.Round(Get<NumericUpDown>(oForm, s).Value, 2);
+            Func<string, decimal> Value = s => Math.Round(Gui.Get<NumericUpDown>(oForm, s).Value, 2);
             Assert.Equal(new[] { 3.25m, 2.25m, 1m, 500m, 1700m, 1300m, 1333.33m, 166.67m },
                 new[] { "m_nupTempiPrevisti", "m_nupTempoImpiegato", "m_nupTotaleTempi", "m_nupSpesePersonale", "m_nupTotaleSpese", "m_nupTotaleEconomico", "m_nupGiornaliera", "m_nupOraria" }.Select(Value));
             Assert.Equal(new[] { string.Join("|", "P1", 3.25.ToString(), "2", "700", "500") }, Rows(oForm, "m_lvProgetti"));
-            List<ListViewItem> aoAttivita = Get<Dictionary<int, List<ListViewItem>>>(oForm, "m_aoProjectsDictionary")[1];
+            List<ListViewItem> aoAttivita = Gui.Get<Dictionary<int, List<ListViewItem>>>(oForm, "m_aoProjectsDictionary")[1];
             Assert.Equal(new[] { string.Join("|", "Analisi", 1.25.ToString(), 0.75.ToString(), "200", "140"), string.Join("|", "Sviluppo", "2", 1.5.ToString(), "500", "360") },
                 aoAttivita.Select(Row));
 
             // double click on "Analisi": FormAnalisiAttivitia gets the row's activity id and the row
             FormAnalisiAttivitia oDettaglio = new FormAnalisiAttivitia { IdAttivita = (int)aoAttivita[0].Tag, AttivitaItem = aoAttivita[0] };
-            Call(oDettaglio, "FormAnalisiAttivitia_Load");
-            Assert.Equal(3, Get<ListView>(oDettaglio, "m_lvTimeRecords").Items.Count);
+            Gui.Call(oDettaglio, "FormAnalisiAttivitia_Load", oDettaglio, EventArgs.Empty);
+            Assert.Equal(3, Gui.Get<ListView>(oDettaglio, "m_lvTimeRecords").Items.Count);
             Assert.Equal(new[] { "Admin Root|4h 0m|80", "Rossi Mario|2h 0m|60" }, Rows(oDettaglio, "m_lvTotaliPerPersona"));
         }
 
-        [Fact] // Job 5: bars of days and costs (actual, planned) and percentages per activity and for the project
+        [Fact] // bars of days and costs (actual, planned) and percentages per activity and for the project
         public void GraficiProgetto_SeriesValues()
         {
             FormGraficiProgetto oForm = new FormGraficiProgetto();
-            Call(oForm, "FormGraficiProgetto_Load");
+            Gui.Call(oForm, "FormGraficiProgetto_Load", oForm, EventArgs.Empty);
             Select<IdBusinessItem>(oForm, "m_cbCommessa", o => o.ItemId == 1);
             Select<Progetto>(oForm, "m_cbProgetto", o => o.CodiceProgetto == "P1");
             Assert.Empty(Click(oForm, "m_btnAggiorna_Click"));
 
-            Assert.Equal(new[] { "Analisi", "Sviluppo", "Tot. Progetto" }, Get<ChartControl>(oForm, "m_ctrlChartTempi").Charts[0].Axis(StandardAxis.PrimaryX).Labels);
+            Assert.Equal(new[] { "Analisi", "Sviluppo", "Tot. Progetto" }, Gui.Get<ChartControl>(oForm, "m_ctrlChartTempi").Charts[0].Axis(StandardAxis.PrimaryX).Labels);
             Assert.Equal(new[] { new[] { 0.75, 1.5, 2.25 }, new[] { 1.25, 2, 3.25 } }, Series(oForm, "m_ctrlChartTempi"));
             Assert.Equal(new[] { new[] { 140.0, 360, 500 }, new[] { 200.0, 500, 700 } }, Series(oForm, "m_ctrlChartSpese"));
             Assert.Equal(new[] { new[] { 60.0, 75, 69.23 }, new[] { 70.0, 72, 71.43 } }, Series(oForm, "m_ctrlChartPercentuali"));
         }
 
-        [Fact] // Job 6: a developer's time and cost per activity in a period, as pies and tables with percentages
+        [Fact] // a developer's time and cost per activity in a period, as pies and tables with percentages
         public void GraficiSviluppatori_PiesAndTables()
         {
             FormGraficiSviluppatori oForm = new FormGraficiSviluppatori();
-            Call(oForm, "FormGraficiSviluppatori_Load");
+            Gui.Call(oForm, "FormGraficiSviluppatori_Load", oForm, EventArgs.Empty);
             Select<Sviluppatore>(oForm, "m_cbSviluppatori", o => o.Cognome == "Rossi");
-            Get<DateTimePicker>(oForm, "m_dtDateFrom").Value = new DateTime(2024, 1, 1);
-            Get<DateTimePicker>(oForm, "m_dtDateTo").Value = new DateTime(2024, 12, 31);
-            Get<RadioButton>(oForm, "m_rbCommessa").Checked = false;
-            Get<RadioButton>(oForm, "m_rbAttivita").Checked = true;
+            Gui.Get<DateTimePicker>(oForm, "m_dtDateFrom").Value = new DateTime(2024, 1, 1);
+            Gui.Get<DateTimePicker>(oForm, "m_dtDateTo").Value = new DateTime(2024, 12, 31);
+            Gui.Get<RadioButton>(oForm, "m_rbCommessa").Checked = false;
+            Gui.Get<RadioButton>(oForm, "m_rbAttivita").Checked = true;
             Assert.Empty(Click(oForm, "m_btnRefresh_Click"));
 
-            PieSeries oTempi = (PieSeries)Get<ChartControl>(oForm, "m_ChartControlTempi").Charts[0].Series[0];
-            PieSeries oCosti = (PieSeries)Get<ChartControl>(oForm, "m_ChartControlCosti").Charts[0].Series[0];
+            PieSeries oTempi = (PieSeries)Gui.Get<ChartControl>(oForm, "m_ChartControlTempi").Charts[0].Series[0];
+            PieSeries oCosti = (PieSeries)Gui.Get<ChartControl>(oForm, "m_ChartControlCosti").Charts[0].Series[0];
             Assert.Equal(new[] { "Analisi - ACME", "Sviluppo - ACME" }, oTempi.Labels);
             Assert.Equal(new[] { 120.0, 720 }, oTempi.Values);
             Assert.Equal(new[] { 60.0, 360 }, oCosti.Values);
@@ -182,7 +181,7 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
             Assert.Equal(new[] { "ACME|Analisi|" + 60m.ToString("C") + "|" + 14.29.ToString("N2"), "ACME|Sviluppo|" + 360m.ToString("C") + "|" + 85.71.ToString("N2") }, Rows(oForm, "m_lvCosti"));
         }
 
-        [Fact] // Job 8: in the free edition Copy and Print in the reports answer with the "not activated" message
+        [Fact] // in the free edition Copy and Print in the reports answer with the "not activated" message
         public void Reports_CopyAndPrint_NotActivated()
         {
             string[] asNotActivated = Titles("Program_Msg_Title_NotActivated");
@@ -228,27 +227,10 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
             EntityHandler.EntityHandlers[typeof(TEntity).FullName] = m_oDb.Handler<THandler>();
         }
 
-        private static T Get<T>(object oForm, string sField)
-        {
-            return (T)oForm.GetType().GetField(sField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oForm);
-        }
-
-        private static void Call(object oForm, string sHandler)
-        {
-            try
-            {
-                oForm.GetType().GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oForm, new object[] { oForm, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
-        }
-
         /// <summary>Selects the combo's item as the user does (SelectedIndexChanged runs).</summary>
         private static void Select<T>(object oForm, string sCombo, Func<T, bool> fMatch)
         {
-            ComboBox oCombo = Get<ComboBox>(oForm, sCombo);
+            ComboBox oCombo = Gui.Get<ComboBox>(oForm, sCombo);
             oCombo.SelectedItem = oCombo.Items.Cast<object>().OfType<T>().Single(fMatch);
         }
 
@@ -259,21 +241,12 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
         private static List<string> Click(object oForm, string sHandler, params DialogResult[] aeAnswers)
         {
             List<string> asCaptions = new List<string>();
-            HashSet<Form> aoAnswered = new HashSet<Form>();
             Queue<DialogResult> oAnswers = new Queue<DialogResult>(aeAnswers);
-            using (Timer oTimer = new Timer { Interval = 50 })
+            Gui.Answer(() => Gui.Call(oForm, sHandler, oForm, EventArgs.Empty), (oBox, n) =>
             {
-                oTimer.Tick += (s, e) =>
-                {
-                    foreach (Form oBox in Application.OpenForms.Cast<Form>().Where(o => o.Modal && o.Visible && aoAnswered.Add(o)).ToList())
-                    {
-                        asCaptions.Add(oBox.Text);
-                        oBox.DialogResult = oAnswers.Count > 0 ? oAnswers.Dequeue() : DialogResult.Cancel;
-                    }
-                };
-                oTimer.Start();
-                Call(oForm, sHandler);
-            }
+                asCaptions.Add(oBox.Text);
+                oBox.DialogResult = oAnswers.Count > 0 ? oAnswers.Dequeue() : DialogResult.Cancel;
+            });
             return asCaptions;
         }
 
@@ -289,12 +262,12 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
 
         private static string[] Rows(object oForm, string sList)
         {
-            return Get<ListView>(oForm, sList).Items.Cast<ListViewItem>().Select(Row).OrderBy(s => s, StringComparer.Ordinal).ToArray();
+            return Gui.Get<ListView>(oForm, sList).Items.Cast<ListViewItem>().Select(Row).OrderBy(s => s, StringComparer.Ordinal).ToArray();
         }
 
         private static double[][] Series(object oForm, string sChart)
         {
-            return Get<ChartControl>(oForm, sChart).Charts[0].Series.Select(o => o.Values.ToArray()).ToArray();
+            return Gui.Get<ChartControl>(oForm, sChart).Charts[0].Series.Select(o => o.Values.ToArray()).ToArray();
         }
         #endregion
     }

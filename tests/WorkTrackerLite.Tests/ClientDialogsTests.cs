@@ -15,7 +15,7 @@ using Xunit;
 namespace WorkTrackerLite.Tests
 {
     /// <summary>
-    /// The tray client's dialogs (issue 9) through their own handlers, as the menu items call them.
+    /// The tray client's dialogs through their own handlers, as the menu items call them.
     /// Modal windows they open are answered from a timer and their captions recorded.
     /// </summary>
     [Collection(AdminScreensTests.Registry)]
@@ -43,7 +43,7 @@ namespace WorkTrackerLite.Tests
 
         public void Dispose() => m_oDb.Dispose();
 
-        [Fact] // Job 4: add time or set a new total; > 8 h and > 24 h ask first; a total <= 0 deletes the record
+        [Fact] // add time or set a new total; > 8 h and > 24 h ask first; a total <= 0 deletes the record
         public void InserimentoManuale_SetsTheDay()
         {
             using (WorkTrackerLiteClient.FormInserimentoManuale oForm = new WorkTrackerLiteClient.FormInserimentoManuale
@@ -78,7 +78,7 @@ namespace WorkTrackerLite.Tests
             }
         }
 
-        [Fact] // Job 5: job order -> project -> activity and dates; records, totals per activity and per day; printing is refused in the free edition
+        [Fact] // job order -> project -> activity and dates; records, totals per activity and per day; printing is refused in the free edition
         public void ReportGiornate_TotalsAndNoPrint()
         {
             using (WorkTrackerLiteClient.FormReportGiornate oForm = new WorkTrackerLiteClient.FormReportGiornate
@@ -108,7 +108,7 @@ namespace WorkTrackerLite.Tests
             }
         }
 
-        [Fact] // Job 6: the options dialog's values land in the settings and in the running client's options
+        [Fact] // the options dialog's values land in the settings and in the running client's options
         public void Opzioni_SavedToSettings()
         {
             ApplicationSettingsBase oSettings = Settings();
@@ -138,7 +138,7 @@ namespace WorkTrackerLite.Tests
             }
         }
 
-        [Fact] // Job 7: the admin tool starts from the path the admin registered (HKCU ...\WTLAdmin ExePath); without it the client says so
+        [Fact] // the admin tool starts from the path the admin registered (HKCU ...\WTLAdmin ExePath); without it the client says so
         public void AdminTool_FromRegisteredPath()
         {
             const string sKey = @"Software\MiveRo Software\WTLAdmin"; // the admin's first-run mark: left as found
@@ -163,7 +163,7 @@ namespace WorkTrackerLite.Tests
             }
         }
 
-        [Fact] // Job 8: a database that can't be opened brings up the connect dialog; the path typed there is used and, answered Yes, saved
+        [Fact] // a database that can't be opened brings up the connect dialog; the path typed there is used and, answered Yes, saved
         public void Connessione_AsksAndSaves()
         {
             ApplicationSettingsBase oSettings = Settings();
@@ -197,8 +197,7 @@ namespace WorkTrackerLite.Tests
             }
         }
 
-        [Fact] // Job 9: activation is refused under Mono (no machine hash: free edition, no window). The bug report's
-               // "not sent" answer is checked on screen only: its web-service call swaps Mono's configuration system in-process.
+        [Fact] // activation is refused under Mono (no machine hash: free edition, no window)
         public void Activation_Refused()
         {
             using (WorkTrackerLiteClient.FormWorkTrackerLiteClient oClient = new WorkTrackerLiteClient.FormWorkTrackerLiteClient())
@@ -231,21 +230,12 @@ namespace WorkTrackerLite.Tests
         private static List<string> Run(object oForm, string sHandler, Action<Form> fAnswer)
         {
             List<string> asCaptions = new List<string>();
-            HashSet<Form> aoAnswered = new HashSet<Form>();
-            using (Timer oTimer = new Timer { Interval = 50 })
+            bool bEvent = oForm.GetType().GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetParameters().Length == 2;
+            Gui.Answer(() => Gui.Call(oForm, sHandler, bEvent ? new[] { oForm, EventArgs.Empty } : new object[0]), (oBox, n) =>
             {
-                oTimer.Tick += (s, e) =>
-                {
-                    foreach (Form oBox in Application.OpenForms.Cast<Form>().Where(o => o.Modal && o.Visible && aoAnswered.Add(o)).ToList())
-                    {
-                        asCaptions.Add(oBox.Text);
-                        fAnswer(oBox);
-                    }
-                };
-                oTimer.Start();
-                bool bEvent = oForm.GetType().GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetParameters().Length == 2;
-                Gui.Call(oForm, sHandler, bEvent ? new[] { oForm, EventArgs.Empty } : new object[0]);
-            }
+                asCaptions.Add(oBox.Text);
+                fAnswer(oBox);
+            });
             return asCaptions;
         }
 

@@ -13,15 +13,15 @@ using Xunit;
 namespace WorkTrackerLite.Tests
 {
     /// <summary>
-    /// The tray client's timing (issue 9) through its own main form, logged in as in ClientStartTests
-    /// on a fresh database holding the Windows user, one pay rate and the open activities Analisi (1)
+    /// The tray client's timing through its own main form, logged in by the steps of its start
+    /// (its connection string set in memory to a fresh database), on that database holding the Windows user, one pay rate and the open activities Analisi (1)
     /// and Sviluppo (2) assigned to that user. The minute timer's tick handler is called directly;
     /// options start as the settings give them, with the lunch break off unless a test turns it on.
     /// </summary>
     [Collection(AdminScreensTests.Registry)]
     public class ClientTimingTests
     {
-        [Fact] // J1: start makes today's record; minutes saved every TimeOutUpdateMinutes, lunch not counted, the rest on stop; idle notice
+        [Fact] // start makes today's record; minutes saved every TimeOutUpdateMinutes, lunch not counted, the rest on stop; idle notice
         public void Timing_SavesPeriodicallySkipsLunchAndNotifiesIdle()
         {
             Run((oDb, oClient, oOptions) =>
@@ -50,7 +50,7 @@ namespace WorkTrackerLite.Tests
             });
         }
 
-        [Fact] // J2: choosing another activity while timing saves the first and times the second
+        [Fact] // choosing another activity while timing saves the first and times the second
         public void Switch_SavesTheFirstActivityAndTimesTheSecond()
         {
             Run((oDb, oClient, oOptions) =>
@@ -69,7 +69,7 @@ namespace WorkTrackerLite.Tests
             });
         }
 
-        [Fact] // J3: the tray menu lists the activities and starts, stops and exits; exit asks and saves the minutes
+        [Fact] // the tray menu lists the activities and starts, stops and exits; exit asks and saves the minutes
         public void TrayMenu_TimesTheChosenActivityAndExitSavesAfterConfirmation()
         {
             Run((oDb, oClient, oOptions) =>
@@ -101,7 +101,7 @@ namespace WorkTrackerLite.Tests
             });
         }
 
-        [Fact] // J10: back online, the minutes that the cache file holds from offline are added to the day's records and the rows cleared
+        [Fact] // back online, the minutes that the cache file holds from offline are added to the day's records and the rows cleared
         public void Cache_BackOnlineWritesTheOfflineMinutes()
         {
             Run((oDb, oClient, oOptions) =>
@@ -168,7 +168,7 @@ namespace WorkTrackerLite.Tests
                 {
                     using (FormWorkTrackerLiteClient oClient = new FormWorkTrackerLiteClient())
                     {
-                        // The idle notice shows the form: its Load (the whole start, ClientStartTests) is not run again.
+                        // The idle notice shows the form: its Load (the whole start) is not run again.
                         oClient.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), oClient, "FormWorkTrackerLiteClient_Load");
                         Assert.True((bool)Gui.Call(oClient, "InitializeHandlers"));
                         Assert.True((bool)Gui.Call(oClient, "ApplicationLogin"));

@@ -8,15 +8,14 @@ namespace WorkTrackerLite.Tests
     /// </summary>
     public class FormatCheckerTests
     {
-        [Theory]
-        [InlineData("021234567", true)]
-        [InlineData("02-1234567", true)]
-        [InlineData("02 1234567", true)]
-        [InlineData("02/1234567", true)]
-        [InlineData("+39 02 1234", false)]
-        [InlineData("02-12-34", false)]
-        [InlineData("abc", false)]
+        [Theory] // an empty number is refused; digits with at most one dash, one space or one slash pass
         [InlineData("", false)]
+        [InlineData("02-1234567", true)]
+        [InlineData("02-12-34", false)]
+        [InlineData("02 1234567", true)]
+        [InlineData("02 12 34", false)]
+        [InlineData("02/1234567", true)]
+        [InlineData("02/12/34", false)]
         public void CheckTelephoneFormat_AcceptsDigitsWithOneSeparator(string sNumber, bool bExpected)
         {
             Assert.Equal(bExpected, FormatChecker.CheckTelephoneFormat(sNumber));
