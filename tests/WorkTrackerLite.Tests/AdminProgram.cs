@@ -129,6 +129,25 @@ namespace WorkTrackerLite.Tests
             ? oValidation.Results.Select(o => o.ResultMessage).ToArray()
             : new[] { Get<string>(oForm, "msgbox_text") };
 
+        /// <summary>Runs a handler, answering each modal window it opens with the next answer; returns their captions.</summary>
+        public static List<string> Run(object oForm, string sHandler, params DialogResult[] aeAnswers)
+        {
+            Queue<DialogResult> oAnswers = new Queue<DialogResult>(aeAnswers);
+            return Run(oForm, sHandler, oBox => oBox.DialogResult = oAnswers.Count > 0 ? oAnswers.Dequeue() : DialogResult.Cancel);
+        }
+
+        public static List<string> Run(object oForm, string sHandler, Action<Form> fAnswer)
+        {
+            List<string> asCaptions = new List<string>();
+            bool bEvent = oForm.GetType().GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetParameters().Length == 2;
+            Answer(() => Call(oForm, sHandler, bEvent ? new[] { oForm, EventArgs.Empty } : new object[0]), (oBox, n) =>
+            {
+                asCaptions.Add(oBox.Text);
+                fAnswer(oBox);
+            });
+            return asCaptions;
+        }
+
         /// <summary>
         /// Runs an action and hands the innermost modal window (dialog, message box) to fReply each
         /// time it changes, with the number of earlier turns of that window; fReply runs from a timer

@@ -66,28 +66,28 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
             Assert.Equal(new[] { 1, 2 }, Gui.Get<ComboBox>(oForm, "m_cbAttivitaItems").Items.Cast<IdBusinessItem>().Select(o => o.ItemId)); // not the closed one
             Select<IdBusinessItem>(oForm, "m_cbAttivitaItems", o => o.ItemId == 2);
             Gui.Get<DateTimePicker>(oForm, "m_dtDate").Value = new DateTime(2024, 3, 4);
-            Assert.Empty(Click(oForm, "m_btnCarica_Click"));
+            Assert.Empty(Gui.Run(oForm, "m_btnCarica_Click"));
             Assert.Equal("1d 0h 0m", Gui.Get<TextBox>(oForm, "m_txtTempoAttuale").Text);
 
             Gui.Get<TextBox>(oForm, "m_txtTempoSomma").Text = "1h 30m";
             Assert.Equal("1d 1h 30m", Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text);
-            Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8", "FormInserimentoManuale_Msg_Title_TimeSaved"), Click(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
+            Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8", "FormInserimentoManuale_Msg_Title_TimeSaved"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
             Assert.Equal(570, Minutes(3, "2024-03-04"));
 
             Gui.Get<RadioButton>(oForm, "m_rbSomma").Checked = false;
             Gui.Get<RadioButton>(oForm, "m_rbNuovoTotale").Checked = true;
             Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "4d";
             Assert.Equal("2d 6h 30m", Gui.Get<TextBox>(oForm, "m_txtTempoSomma").Text);
-            Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over24"), Click(oForm, "m_btnAggiorna_Click", DialogResult.No));
+            Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over24"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.No));
             Assert.Equal(570, Minutes(3, "2024-03-04"));
 
             Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "0m";
-            Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_TimeSaved"), Click(oForm, "m_btnAggiorna_Click", DialogResult.OK));
+            Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_TimeSaved"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.OK));
             Assert.Null(Minutes(3, "2024-03-04"));
 
             Select<IdBusinessItem>(oForm, "m_cbAttivitaItems", o => o.ItemId == 1);
             Gui.Get<DateTimePicker>(oForm, "m_dtDate").Value = new DateTime(2024, 3, 6);
-            Click(oForm, "m_btnCarica_Click"); // an empty day gets a 0-minute record at once
+            Gui.Run(oForm, "m_btnCarica_Click"); // an empty day gets a 0-minute record at once
             Assert.Equal("0m", Gui.Get<TextBox>(oForm, "m_txtTempoAttuale").Text);
             Assert.Equal(0, Minutes(2, "2024-03-06"));
         }
@@ -98,7 +98,7 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
             ReportCommessaForm oForm = new ReportCommessaForm();
             Gui.Call(oForm, "ReportCommessaForm_Load", oForm, EventArgs.Empty);
             Select<IdBusinessItem>(oForm, "m_cmbCommessa", o => o.ItemId == 1);
-            Assert.Empty(Click(oForm, "m_btnAggiorna_Click"));
+            Assert.Empty(Gui.Run(oForm, "m_btnAggiorna_Click"));
 
             ListView.ListViewItemCollection aoRows = Gui.Get<ListView>(oForm, "m_lvTimeRecords").Items;
             // staff: root 240 min × 20 + Rossi 120 min × 30 + 720 min × 30 = 80 + 60 + 360
@@ -114,7 +114,7 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
             Select<IdBusinessItem>(oForm, "m_cbCommesse", o => o.ItemId == 1);
             Gui.Get<DateTimePicker>(oForm, "m_dtDataInizio").Value = new DateTime(2024, 3, 1);
             Gui.Get<DateTimePicker>(oForm, "m_dtDataFine").Value = new DateTime(2024, 3, 4);
-            Assert.Empty(Click(oForm, "m_btnAggiorna_Click"));
+            Assert.Empty(Gui.Run(oForm, "m_btnAggiorna_Click"));
 
             Assert.Equal(4, Gui.Get<ListView>(oForm, "m_lvTimeRecords").Items.Count);
             Assert.Equal(((840 / 60.0).ToString("N2") + " h", "3 d"), (Gui.Get<TextBox>(oForm, "m_txtTimeTotal").Text, Gui.Get<TextBox>(oForm, "m_txtDayTotal").Text));
@@ -152,7 +152,7 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
             Gui.Call(oForm, "FormGraficiProgetto_Load", oForm, EventArgs.Empty);
             Select<IdBusinessItem>(oForm, "m_cbCommessa", o => o.ItemId == 1);
             Select<Progetto>(oForm, "m_cbProgetto", o => o.CodiceProgetto == "P1");
-            Assert.Empty(Click(oForm, "m_btnAggiorna_Click"));
+            Assert.Empty(Gui.Run(oForm, "m_btnAggiorna_Click"));
 
             Assert.Equal(new[] { "Analisi", "Sviluppo", "Tot. Progetto" }, Gui.Get<ChartControl>(oForm, "m_ctrlChartTempi").Charts[0].Axis(StandardAxis.PrimaryX).Labels);
             Assert.Equal(new[] { new[] { 0.75, 1.5, 2.25 }, new[] { 1.25, 2, 3.25 } }, Series(oForm, "m_ctrlChartTempi"));
@@ -170,7 +170,7 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
             Gui.Get<DateTimePicker>(oForm, "m_dtDateTo").Value = new DateTime(2024, 12, 31);
             Gui.Get<RadioButton>(oForm, "m_rbCommessa").Checked = false;
             Gui.Get<RadioButton>(oForm, "m_rbAttivita").Checked = true;
-            Assert.Empty(Click(oForm, "m_btnRefresh_Click"));
+            Assert.Empty(Gui.Run(oForm, "m_btnRefresh_Click"));
 
             PieSeries oTempi = (PieSeries)Gui.Get<ChartControl>(oForm, "m_ChartControlTempi").Charts[0].Series[0];
             PieSeries oCosti = (PieSeries)Gui.Get<ChartControl>(oForm, "m_ChartControlCosti").Charts[0].Series[0];
@@ -193,7 +193,7 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
                 (new FormAnalisiAttivitia(), "m_btnCopy_Click"),
             })
             {
-                Assert.Equal(asNotActivated, Click(oForm, sHandler, DialogResult.OK));
+                Assert.Equal(asNotActivated, Gui.Run(oForm, sHandler, DialogResult.OK));
             }
         }
 
@@ -232,22 +232,6 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
         {
             ComboBox oCombo = Gui.Get<ComboBox>(oForm, sCombo);
             oCombo.SelectedItem = oCombo.Items.Cast<object>().OfType<T>().Single(fMatch);
-        }
-
-        /// <summary>
-        /// Runs a button handler. Each modal window it opens (a message box) is answered with the next
-        /// answer; the windows' captions are returned.
-        /// </summary>
-        private static List<string> Click(object oForm, string sHandler, params DialogResult[] aeAnswers)
-        {
-            List<string> asCaptions = new List<string>();
-            Queue<DialogResult> oAnswers = new Queue<DialogResult>(aeAnswers);
-            Gui.Answer(() => Gui.Call(oForm, sHandler, oForm, EventArgs.Empty), (oBox, n) =>
-            {
-                asCaptions.Add(oBox.Text);
-                oBox.DialogResult = oAnswers.Count > 0 ? oAnswers.Dequeue() : DialogResult.Cancel;
-            });
-            return asCaptions;
         }
 
         private static string[] Titles(params string[] asKeys)

@@ -54,26 +54,26 @@ namespace WorkTrackerLite.Tests
                 TimeRecordsHandler = m_oDb.Handler<TimeRecordsHandler>()
             })
             {
-                Run(oForm, "FormInserimentoManuale_Load");
+                Gui.Run(oForm, "FormInserimentoManuale_Load");
                 ComboBox oCombo = Gui.Get<ComboBox>(oForm, "m_cbAttivitaItems");
                 oCombo.SelectedItem = oCombo.Items.Cast<IdBusinessItem>().Single(o => o.ItemId == 1);
                 Gui.Get<DateTimePicker>(oForm, "m_dtDate").Value = new DateTime(2024, 3, 4);
-                Run(oForm, "m_btnCarica_Click");
+                Gui.Run(oForm, "m_btnCarica_Click");
                 Assert.Equal("2h 0m", Gui.Get<TextBox>(oForm, "m_txtTempoAttuale").Text);
 
                 Gui.Get<TextBox>(oForm, "m_txtTempoSomma").Text = "7h";
-                Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8"), Run(oForm, "m_btnAggiorna_Click", DialogResult.No));
+                Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.No));
                 Assert.Equal(120, Minutes("2024-03-04"));
-                Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8", "FormInserimentoManuale_Msg_Title_Done"), Run(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
+                Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8", "FormInserimentoManuale_Msg_Title_Done"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
                 Assert.Equal(540, Minutes("2024-03-04"));
 
                 Gui.Get<RadioButton>(oForm, "m_rbNuovoTotale").Checked = true;
                 Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "3d 1h"; // a day is 8 h
-                Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over24", "FormInserimentoManuale_Msg_Title_Done"), Run(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
+                Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over24", "FormInserimentoManuale_Msg_Title_Done"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
                 Assert.Equal(1500, Minutes("2024-03-04"));
 
                 Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "0m";
-                Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Done"), Run(oForm, "m_btnAggiorna_Click", DialogResult.OK));
+                Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Done"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.OK));
                 Assert.Null(Minutes("2024-03-04"));
             }
         }
@@ -90,7 +90,7 @@ namespace WorkTrackerLite.Tests
                 TimeRecordsHandler = m_oDb.Handler<TimeRecordsHandler>()
             })
             {
-                Run(oForm, "FormReportGiornate_Load");
+                Gui.Run(oForm, "FormReportGiornate_Load");
                 foreach (string sCombo in new[] { "m_cbCommesse", "m_cbProgetto", "m_cbAttivita" })
                 {
                     ComboBox oCombo = Gui.Get<ComboBox>(oForm, sCombo);
@@ -98,13 +98,13 @@ namespace WorkTrackerLite.Tests
                 }
                 Gui.Get<DateTimePicker>(oForm, "m_dtDataInizio").Value = new DateTime(2024, 3, 1);
                 Gui.Get<DateTimePicker>(oForm, "m_dtDataFine").Value = new DateTime(2024, 3, 31);
-                Assert.Empty(Run(oForm, "m_btnAggiorna_Click"));
+                Assert.Empty(Gui.Run(oForm, "m_btnAggiorna_Click"));
 
                 Assert.Equal(2, Gui.Get<ListView>(oForm, "m_lvTimeRecords").Items.Count);
                 Assert.Equal(new[] { "Analisi|3h 0m" }, Rows(oForm, "m_lvActivityTotals"));
                 Assert.Equal(2, Gui.Get<ListView>(oForm, "m_lvDayTotals").Items.Count);
                 Assert.Equal(("3.00 h", "2 d"), (Gui.Get<TextBox>(oForm, "m_txtTimeTotal").Text, Gui.Get<TextBox>(oForm, "m_txtDayTotal").Text));
-                Assert.Equal(Titles("Program_Msg_Title_NotActivated"), Run(oForm, "m_btnPrint_Click", DialogResult.OK));
+                Assert.Equal(Titles("Program_Msg_Title_NotActivated"), Gui.Run(oForm, "m_btnPrint_Click", DialogResult.OK));
             }
         }
 
@@ -117,7 +117,7 @@ namespace WorkTrackerLite.Tests
             {
                 using (WorkTrackerLiteClient.FormWorkTrackerLiteClient oClient = new WorkTrackerLiteClient.FormWorkTrackerLiteClient())
                 {
-                    Run(oClient, "opzioniToolStripMenuItem1_Click", oForm =>
+                    Gui.Run(oClient, "opzioniToolStripMenuItem1_Click", oForm =>
                     {
                         Gui.Get<TextBox>(oForm, "m_txtDurataPausaPranzo").Text = "45m";
                         Gui.Get<NumericUpDown>(oForm, "m_nuoMinAutoSave").Value = 20;
@@ -151,9 +151,9 @@ namespace WorkTrackerLite.Tests
                 try
                 {
                     Registry.CurrentUser.CreateSubKey(sKey).SetValue("ExePath", "/bin/true");
-                    Assert.Empty(Run(oClient, "adminToolToolStripMenuItem_Click"));
+                    Assert.Empty(Gui.Run(oClient, "adminToolToolStripMenuItem_Click"));
                     Registry.CurrentUser.CreateSubKey(sKey).DeleteValue("ExePath");
-                    Assert.Equal(Titles("FormWorkTrackerLiteClient_Msg_Title_ErrLunchAdmin"), Run(oClient, "adminToolToolStripMenuItem_Click", DialogResult.OK));
+                    Assert.Equal(Titles("FormWorkTrackerLiteClient_Msg_Title_ErrLunchAdmin"), Gui.Run(oClient, "adminToolToolStripMenuItem_Click", DialogResult.OK));
                 }
                 finally
                 {
@@ -175,7 +175,7 @@ namespace WorkTrackerLite.Tests
                 using (WorkTrackerLiteClient.FormWorkTrackerLiteClient oClient = new WorkTrackerLiteClient.FormWorkTrackerLiteClient())
                 {
                     List<string> asWindows = new List<string>();
-                    Run(oClient, "InitializeHandlers", oForm =>
+                    Gui.Run(oClient, "InitializeHandlers", oForm =>
                     {
                         asWindows.Add(oForm.GetType().Name);
                         if (oForm is WorkTrackerLiteClient.FormWTLConnect)
@@ -202,7 +202,7 @@ namespace WorkTrackerLite.Tests
         {
             using (WorkTrackerLiteClient.FormWorkTrackerLiteClient oClient = new WorkTrackerLiteClient.FormWorkTrackerLiteClient())
             {
-                Assert.Empty(Run(oClient, "m_miActivatePRO_Click"));
+                Assert.Empty(Gui.Run(oClient, "m_miActivatePRO_Click"));
                 Assert.False((bool)oClient.GetType().Assembly.GetType("WorkTrackerLiteClient.Program").GetField("SoftwareActivated").GetValue(null));
             }
         }
@@ -218,25 +218,6 @@ namespace WorkTrackerLite.Tests
                     CommandText = "SELECT MinutiImpiegati FROM TimeRecords WHERE IdAttivitaSviluppatori = 1 AND Data = '" + sDay + " 00:00:00'" }.ExecuteScalar();
                 return oMinutes == null || oMinutes is DBNull ? (int?)null : Convert.ToInt32(oMinutes);
             }
-        }
-
-        /// <summary>Runs a handler, answering each modal window it opens with the next answer; returns their captions.</summary>
-        private static List<string> Run(object oForm, string sHandler, params DialogResult[] aeAnswers)
-        {
-            Queue<DialogResult> oAnswers = new Queue<DialogResult>(aeAnswers);
-            return Run(oForm, sHandler, oBox => oBox.DialogResult = oAnswers.Count > 0 ? oAnswers.Dequeue() : DialogResult.Cancel);
-        }
-
-        private static List<string> Run(object oForm, string sHandler, Action<Form> fAnswer)
-        {
-            List<string> asCaptions = new List<string>();
-            bool bEvent = oForm.GetType().GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetParameters().Length == 2;
-            Gui.Answer(() => Gui.Call(oForm, sHandler, bEvent ? new[] { oForm, EventArgs.Empty } : new object[0]), (oBox, n) =>
-            {
-                asCaptions.Add(oBox.Text);
-                fAnswer(oBox);
-            });
-            return asCaptions;
         }
 
         /// <summary>The client's settings (an internal class).</summary>
