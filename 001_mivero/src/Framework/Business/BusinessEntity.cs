@@ -385,7 +385,7 @@ public abstract class BusinessEntity : System.ComponentModel.IEditableObject
     #endregion
 
     /// <summary>
-    /// Keyed by property name; it is filled by BeginEdit and emptied by EndEdit.
+    /// Keyed by property name; it is filled by BeginEdit and emptied by EndEdit or CancelEdit.
     /// </summary>
     protected SerializableDictionary<string, object> m_oProperitesBackup = new SerializableDictionary<string, object>();
 
@@ -394,6 +394,9 @@ public abstract class BusinessEntity : System.ComponentModel.IEditableObject
     /// </summary>
     public virtual void BeginEdit()
     {
+        if (m_oProperitesBackup.Count > 0)
+            return;
+
         m_oProperitesBackup.Clear();
 
         Type cType = this.GetType();
@@ -428,15 +431,16 @@ public abstract class BusinessEntity : System.ComponentModel.IEditableObject
         {
             for (int i = 0; i < aProperties.Length; ++i)
             {
-                if (aProperties[i].CanRead && aProperties[i].CanWrite)
+                if (aProperties[i].CanRead && aProperties[i].CanWrite && m_oProperitesBackup.ContainsKey(aProperties[i].Name))
                 {
-                    // Every readable and writable property is looked up in the backup, so this
-                    // throws if BeginEdit was not called first or EndEdit has already cleared it.
+                    // Every readable and writable property is looked up in the backup; properties
+                    // without a stored value are left untouched.
                     aProperties[i].SetValue(this, m_oProperitesBackup[aProperties[i].Name], null);
                 }
             }
         }
 
+        m_oProperitesBackup.Clear();
     }
 
     /// <summary>

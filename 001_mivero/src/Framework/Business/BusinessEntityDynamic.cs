@@ -65,6 +65,9 @@ namespace MiveRo.Framework.Business
         /// </summary>
         public override void BeginEdit()
         {
+            if (m_oProperitesBackup.Count > 0)
+                return;
+
             m_oProperitesBackup.Clear();
 
             foreach (string k in m_aoValues.Keys)
@@ -83,6 +86,7 @@ namespace MiveRo.Framework.Business
             {
                 m_aoValues[k] = m_oProperitesBackup[k];
             }
+            m_oProperitesBackup.Clear();
         }
 
         /// <summary>
