@@ -194,10 +194,13 @@ namespace MiveRo.Framework.Business
         /// <param name="item">BusinessEntity da inserire nella lista</param>
         public void Insert(int index, BusinessEntity item)
         {
-            // An inserted item always goes into the added list, even if it was previously removed;
-            // Add instead takes it back out of the deleted list.
+            // As in Add, an item that was previously removed is taken back out of the deleted list
+            // instead of being marked as added.
             m_aoInnerList.Insert(index, item);
-            m_aoAddedList.Add(item);
+            if (m_aoDeletedEntities.Contains(item))
+                m_aoDeletedEntities.Remove(item);
+            else
+                m_aoAddedList.Add(item);
             OnEntityAdded(item);
             this.SetListModified();
         }
@@ -252,7 +255,10 @@ namespace MiveRo.Framework.Business
                         m_aoDeletedEntities.Add(m_aoInnerList[index]);
 
                     OnEntityRemoved(m_aoInnerList[index]);
-                    m_aoAddedList.Add(value);
+                    if (m_aoDeletedEntities.Contains(value))
+                        m_aoDeletedEntities.Remove(value);
+                    else
+                        m_aoAddedList.Add(value);
                     m_aoInnerList[index] = value;
                     OnEntityAdded(m_aoInnerList[index]);
                     this.SetListModified();
@@ -409,9 +415,8 @@ namespace MiveRo.Framework.Business
         public int Add(object value)
         {
             this.Add((BusinessEntity)value);
-            // This returns the count after the add, which is one more than the index of the new
-            // item, whereas IList.Add conventionally returns the index.
-            return Count;
+            // The new item is appended, so its index is the last one.
+            return Count - 1;
         }
 
         /// <summary>
@@ -629,12 +634,11 @@ namespace MiveRo.Framework.Business
         }
 
         /// <summary>
-        /// Only the event is raised here; the m_bListModified flag is not set, so the Modified
-        /// property changes only through its setter, AcceptChanges, ResetToOriginalState or
-        /// ReadXml.
+        /// Marks the list as modified and raises the ListModified event.
         /// </summary>
         protected void SetListModified()
         {
+            m_bListModified = true;
             if (this.ListModified != null)
                 this.ListModified(this, new System.EventArgs());
         }

@@ -778,14 +778,13 @@ namespace MiveRo.Framework.Business
 		/// Adds an item to the <see cref="T:System.Collections.IList"></see>.
 		/// </summary>
 		/// <param name="value">The <see cref="T:System.Object"></see> to add to the <see cref="T:System.Collections.IList"></see>.</param>
-		/// <returns>The number of elements after the insertion.</returns>
+		/// <returns>The index of the new element.</returns>
 		public int Add(object value)
 		{
-			// A value that is not a T throws InvalidCastException. The return value is the count
-			// after adding.
+			// A value that is not a T throws InvalidCastException.
 			Add((T)value);
 
-			return Count;
+			return Count - 1;
 		}
 
 		/// <summary>
