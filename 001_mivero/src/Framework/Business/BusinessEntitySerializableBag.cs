@@ -93,9 +93,16 @@ namespace MiveRo.Framework.Business
             oBusinessAssemblyName = oReader.ReadString();
             oReader.ReadEndElement();
 
+            oReader.MoveToContent();
+            bool bListStateEmpty = oReader.IsEmptyElement;
             oReader.ReadStartElement("ListState");
-            ListState = oReader.ReadContentAsString();
-            oReader.ReadEndElement();
+            if (bListStateEmpty)
+                ListState = null;
+            else
+            {
+                ListState = oReader.ReadContentAsString();
+                oReader.ReadEndElement();
+            }
 
             // The entity stays unset when the type name is "NONE" or no serializer is found.
             if (oBusinessAssemblyName != "NONE")
