@@ -86,15 +86,19 @@ namespace MiveRo.Framework.Business
 		public static int GetWeekFromDate(DateTime dtDate)
 		{
 			DateTime oStartDateOfYear = Calendar.GetFirstDayOfYear(dtDate.Year);
-			TimeSpan oTimeSpan = dtDate - oStartDateOfYear;
+			// Dates after the Sunday before next year's week 1 belong to week 1 of the next year.
+			if (dtDate.Year < 9999 && dtDate.Date > Calendar.GetFirstDayOfYear(dtDate.Year + 1))
+			{
+				return 1;
+			}
+			TimeSpan oTimeSpan = dtDate.Date - oStartDateOfYear;
 
 			// Dates before the start of week 1 belong to the last week of the previous year.
-			if (oTimeSpan.TotalDays < 0)
+			if (oTimeSpan.TotalDays <= 0)
 			{
 				return Calendar.GetNumberOfWeeks(dtDate.Year - 1);
 			}
-			// The Sunday start itself gives 0/7, which is 0. Monday 00:00 gives ceiling(1/7),
-			// which is 1.
+			// Monday gives ceiling(1/7), which is 1; the following Sunday gives 7/7, which is 1.
 			return
 				(int)Math.Ceiling(oTimeSpan.TotalDays/7);
 		}
