@@ -245,8 +245,8 @@ namespace MiveRo.Framework.Business
 		{
 			get
 			{
-				// The first read triggers Load. A cancelled or failed load leaves the connector
-				// unloaded, so every later read retries Load and may return null.
+				// The first read triggers Load. A cancelled load leaves the connector unloaded and the
+				// collection null, so every later read retries Load; a failed load throws.
 				if (!IsLoaded())
 					Load();
 
@@ -285,7 +285,7 @@ namespace MiveRo.Framework.Business
 		/// <returns>L'indice del tipo <c>T</c> specificato in caso esso appaia all'interno della lista, oppure -1.</returns>
 		public int IndexOf(T item)
 		{
-			// IndexOf, Insert, RemoveAt and the indexer do not check for null, so after a failed
+			// IndexOf, Insert, RemoveAt and the indexer do not check for null, so after a cancelled
 			// load they throw NullReferenceException instead of InvalidOperationException.
 			return Collection.IndexOf(item);
 		}
@@ -338,8 +338,7 @@ namespace MiveRo.Framework.Business
 		/// </exception>
 		public void Add(T item)
 		{
-			// Reading Collection may itself trigger Load. Null means the load was cancelled or
-			// failed.
+			// Reading Collection may itself trigger Load. Null means the load was cancelled.
 			if (Collection == null)
 				throw new InvalidOperationException("Collection unavailable");
 
@@ -707,18 +706,19 @@ namespace MiveRo.Framework.Business
 				OnLoaded();
 			}
 
-			catch (System.Exception)
+			catch (System.Exception ex)
 			{
 				// Any failure leaves the collection null and the connector unloaded. The exception
-				// is swallowed and only logged, and the next Collection read retries the load.
+				// is logged with its details and rethrown, and the next Collection read retries the load.
 				DetachCollectionEvents();
 				m_oCollection = null;
 				VSDiagnosticLogger.Diagnostic.DiagnosticLog(
 					ApplicationLayers.BusinessLayer,
 					SeverityLevels.Exception, 
-					"Error performing lazy load", 
+					"Error performing lazy load: " + ex.ToString(), 
 					null,
 					"Controllare l'entity handler");
+				throw;
 			}
 		}
 		#endregion

@@ -110,13 +110,13 @@ namespace MiveRo.Framework.Business
                 SetLoaded();
                 OnLoaded();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // On failure the value is cleared and the error only logged; SetLoaded is not
                 // reached, so every later read of Value retries the load.
                 m_oValue = null;
                 mivero.Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog(mivero.Logger.ApplicationLayers.BusinessLayer, mivero.Logger.SeverityLevels.Exception
-                    , "Error performing lazy load", null, new string[] {"Controllare l'entity handler"});
+                    , "Error performing lazy load: " + ex.ToString(), null, new string[] {"Controllare l'entity handler"});
             }
         }
     }

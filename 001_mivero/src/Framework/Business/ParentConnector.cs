@@ -57,12 +57,12 @@ namespace MiveRo.Framework.Business
 
         OnLoaded();
       }
-      catch (Exception)
+      catch (Exception ex)
       {
         // On failure the value is cleared and SetLoaded is not reached, so this call leaves the
         // connector not loaded.
         m_oValue = null;
-        VSDiagnosticLogger.Diagnostic.DiagnosticLog(ApplicationLayers.BusinessLayer, SeverityLevels.Exception, "Error performing lazy load",
+        VSDiagnosticLogger.Diagnostic.DiagnosticLog(ApplicationLayers.BusinessLayer, SeverityLevels.Exception, "Error performing lazy load: " + ex.ToString(),
           null, "Controllare l'entity handler");
       }
     }

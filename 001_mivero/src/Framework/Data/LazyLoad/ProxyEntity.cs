@@ -70,7 +70,7 @@ namespace MiveRo.Framework.Data.LazyLoad
 
                 mivero.Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog(mivero.Logger.ApplicationLayers.BusinessLayer,
                      mivero.Logger.SeverityLevels.Exception,
-                     "Error performing lazy load", null, "Controllare l'entity handler");
+                     "Error performing lazy load: " + exc.ToString(), null, "Controllare l'entity handler");
 
             }
             finally

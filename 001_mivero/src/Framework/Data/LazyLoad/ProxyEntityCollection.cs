@@ -165,12 +165,12 @@ namespace MiveRo.Framework.Data.LazyLoad
 					m_bLoaded = true;
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
 				mivero.Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog(
 					mivero.Logger.ApplicationLayers.BusinessLayer,
 					mivero.Logger.SeverityLevels.Exception,
-					"Error performing lazy load",
+					"Error performing lazy load: " + ex.ToString(),
 					null,
 					new string[] {"Controllare l'entity handler"});
 			}
@@ -223,12 +223,12 @@ namespace MiveRo.Framework.Data.LazyLoad
 					m_bLoaded = true;
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
 				mivero.Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog(
 					mivero.Logger.ApplicationLayers.BusinessLayer,
 					mivero.Logger.SeverityLevels.Exception,
-					"Error performing lazy load",
+					"Error performing lazy load: " + ex.ToString(),
 					null,
 					new string[] {"Controllare l'entity handler"});
 			}
