@@ -111,9 +111,8 @@ public class IdBusinessEntity : BusinessEntity
 
     public override int GetHashCode()
     {
-        // Returns the reference-based hash, so entities equal by Id can still produce different
-        // hash codes.
-        return base.GetHashCode();
+        // Hash is derived from the Id, so entities equal by Id produce the same hash code.
+        return EntityId.GetHashCode();
     }
 
     public static bool operator ==(IdBusinessEntity oFirst, IdBusinessEntity oSecond)
