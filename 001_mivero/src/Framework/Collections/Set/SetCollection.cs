@@ -161,8 +161,7 @@ namespace MiveRo.Framework.Collections.Set
 				throw (new ArgumentNullException("oSet", "oSet = null"));
 			}
 			SetCollection oSetReturn = new SetCollection();
-			// Gives exactly the same result as GetComplement: the elements of this set that are
-			// not in oSet.
+			// The elements of this set that are not in oSet.
 			for(int i=0; i<GetCount(); i++)
 			{
 				if(!oSet.IsElement(GetElements()[i]))
@@ -186,11 +185,11 @@ namespace MiveRo.Framework.Collections.Set
 				throw (new ArgumentNullException("oSet", "oSet = null"));
 			}
 			SetCollection oSetReturn = new SetCollection();
-			for(int i=0; i<GetCount(); i++)
+			for(int i=0; i<oSet.GetCount(); i++)
 			{
-				if(!oSet.IsElement(GetElements()[i]))
+				if(!IsElement(oSet.GetElements()[i]))
 				{
-					oSetReturn.AddElement(GetElements()[i]);
+					oSetReturn.AddElement(oSet.GetElements()[i]);
 				}
 			}
 			return oSetReturn;
