@@ -113,8 +113,8 @@ namespace MiveRo.Framework.Collections.Tree
 
         #region Iterators
         /// <summary>
-        /// Breadth-first search that calls Equals on each node's value, so a null value in the tree
-        /// throws here.
+        /// Breadth-first search that compares each node's value with the default equality comparer,
+        /// so a null value in the tree is handled.
         /// </summary>
         public bool Contains(T tValue)
         {
@@ -122,7 +122,7 @@ namespace MiveRo.Framework.Collections.Tree
 
             while (oEn.MoveNext())
             {
-                if (oEn.Current.Equals(tValue))
+                if (EqualityComparer<T>.Default.Equals(oEn.Current, tValue))
                     return true;
             }
 
