@@ -57,20 +57,20 @@ namespace MiveRo.Framework.Collections.Tree
         {
             TreeNode<T> oRoot = m_oChildNodes[iIndex];
             m_oChildNodes.RemoveAt(iIndex);
-            // The removed node becomes a root with depth 0 and no parent. This node's Count drops
-            // by the removed node's Count.
-            oRoot.m_iDepth = 0;
+            // The removed node becomes a root with depth 0 and no parent. This node's and its
+            // ancestors' Counts drop by the removed node's Count.
+            SetDepth(oRoot, 0);
             oRoot.m_oParent = null;
-            m_iCount -= oRoot.Count;
+            AdjustCount(-oRoot.Count);
             return oRoot;
         }
 
         public void DeleteChildNode(TreeNode<T> tChild)
         {
             m_oChildNodes.Remove(tChild);
-            tChild.m_iDepth = 0;
+            SetDepth(tChild, 0);
             tChild.m_oParent = null;
-            m_iCount -= tChild.Count;
+            AdjustCount(-tChild.Count);
         }
 
         #endregion
@@ -80,17 +80,17 @@ namespace MiveRo.Framework.Collections.Tree
             m_oChildNodes.Add(tChild);
             // The child's depth is the parent's depth plus one. Appending a child with Count 3 to
             // a node with Count 2 gives Count 5.
-            tChild.m_iDepth = m_iDepth + 1;
+            SetDepth(tChild, m_iDepth + 1);
             tChild.m_oParent = this;
-            m_iCount += tChild.Count;
+            AdjustCount(tChild.Count);
         }
 
         public void InsertChildNode(int iPosition, TreeNode<T> tChild)
         {
             m_oChildNodes.Insert(iPosition, tChild);
-            tChild.m_iDepth = m_iDepth + 1;
+            SetDepth(tChild, m_iDepth + 1);
             tChild.m_oParent = this;
-            m_iCount += tChild.Count;
+            AdjustCount(tChild.Count);
         }
 
         /// <summary>
@@ -104,6 +104,19 @@ namespace MiveRo.Framework.Collections.Tree
         public TreeNode<T> PopChildNode()
         {
             return DeleteChildAt(0);
+        }
+
+        private void AdjustCount(int iDelta)
+        {
+            for (TreeNode<T> oNode = this; oNode != null; oNode = oNode.m_oParent)
+                oNode.m_iCount += iDelta;
+        }
+
+        private static void SetDepth(TreeNode<T> oNode, int iDepth)
+        {
+            oNode.m_iDepth = iDepth;
+            foreach (TreeNode<T> oChild in oNode.m_oChildNodes)
+                SetDepth(oChild, iDepth + 1);
         }
         #endregion
         #region Override
