@@ -58,8 +58,10 @@ namespace MiveRo.Framework.Core
     public virtual void RaiseOnEntryEvent(int Input)
     {
       // Runs every subscribed handler in subscription order, with this state as sender. The field
-      // starts null, so call this only after at least one handler is added.
-      m_oOnEntryHandler(this, new OnEntryEventArgs(Input));
+      // starts null, so nothing runs when no handler is added.
+      OnEntryEventHandler handler = m_oOnEntryHandler;
+      if (handler != null)
+        handler(this, new OnEntryEventArgs(Input));
     }
 
     /// <summary>
@@ -104,9 +106,11 @@ namespace MiveRo.Framework.Core
     /// <param name="input">Identificatore dell'input</param>
     public virtual void RaiseOnExitEvent(int input)
     {
-      // Runs every exit handler in subscription order. Call this only after at least one handler
-      // is added, because the field starts null.
-      m_oOnExitHandler(this, new OnExitEventArgs(input));
+      // Runs every exit handler in subscription order. Nothing runs when no handler is added,
+      // because the field starts null.
+      OnExitEventHandler handler = m_oOnExitHandler;
+      if (handler != null)
+        handler(this, new OnExitEventArgs(input));
     }
   }
 }
