@@ -101,6 +101,7 @@ namespace MiveRo.Framework.Data
             }
             ClearData();
             DataRequest();
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
         public void SetFilters(IQueryCondition iQueryCondition)
@@ -117,6 +118,7 @@ namespace MiveRo.Framework.Data
                     m_oFilters = iQueryCondition;
                     ClearData();
                     DataRequest();
+                    OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
                 }
             }
             else
@@ -124,6 +126,7 @@ namespace MiveRo.Framework.Data
                 m_oFilters = iQueryCondition;
                 ClearData();
                 DataRequest();
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
 
         }
@@ -407,6 +410,7 @@ namespace MiveRo.Framework.Data
         {
             ClearData();
             DataRequest();
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
         #endregion
@@ -554,6 +558,7 @@ namespace MiveRo.Framework.Data
         public void Clear()
         {
             ClearData();
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
         public int IndexOf(object value)
