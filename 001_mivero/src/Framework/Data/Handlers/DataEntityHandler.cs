@@ -459,6 +459,7 @@ namespace MiveRo.Framework.Data.Handlers
                     // Enlisting null detaches the transaction from every command of this handler
                     // and of all inner handlers, leaving them ready for the next transaction.
                     this.EnlistTransaction(null);
+                    m_bTransactionOwner = false;
                 }
             }
         }
@@ -484,6 +485,7 @@ namespace MiveRo.Framework.Data.Handlers
                     VSDiagnosticLogger.Diagnostic.DiagnosticLog(ApplicationLayers.DataLayer, SeverityLevels.Info, sMessage);
                     m_oActiveTransaction.Commit();
                     this.EnlistTransaction(null);
+                    m_bTransactionOwner = false;
                 }
             }
         }
@@ -1607,6 +1609,7 @@ namespace MiveRo.Framework.Data.Handlers
                             }
                             VSDiagnosticLogger.Diagnostic.DiagnosticLog(ApplicationLayers.DataLayer, SeverityLevels.Warning, sMessage, null, "L'entità potrebbe avere Id non inizializzato");
                         }
+                        OnDeleted(oEntity);
                     }
                     else
                     {
@@ -2258,6 +2261,8 @@ namespace MiveRo.Framework.Data.Handlers
             for (int i = oBag.Length - 1; i >= 0; i--)
             {
                 BusinessEntityCollection oCollection = oBag[i].Collection;
+                if (oCollection == null)
+                    continue;
                 // The total list also includes items already removed from the collection, so those
                 // are deleted too.
                 foreach (BusinessEntity oEntity in oCollection.DataHanlderGetTotalList())
