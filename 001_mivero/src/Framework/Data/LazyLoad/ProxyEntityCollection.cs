@@ -110,6 +110,8 @@ namespace MiveRo.Framework.Data.LazyLoad
 			if (m_bLoaded && !bForceLoading)
 				return;
 
+			m_bLoaded = false;
+
 			try
 			{
 				// The collection is created before the handler is looked up, so its events are
@@ -197,6 +199,8 @@ namespace MiveRo.Framework.Data.LazyLoad
 		{
 			if (m_bLoaded && !bForceLoading)
 				return;
+
+			m_bLoaded = false;
 
 			try
 			{
