@@ -27,9 +27,9 @@ namespace MiveRo.Framework.Data.Metadata
             // rownum = 1 limits each subquery to one row, so DECODE receives a single value.
             return "SELECT all_tab_columns.table_name,all_tab_columns.column_name,all_tab_columns.data_type,"+
                     "DECODE(all_tab_columns.nullable, 'Y',1,0)  as IsNullable,"+
-                    "DECODE((SELECT b.constraint_type FROM all_cons_columns a, all_constraints b WHERE a.owner = '" + sOwner + "' and a.constraint_name = b.constraint_name and b.constraint_type = 'P' AND a.column_name = all_tab_columns.column_name and rownum = 1), 'P', 1, 0) as IsPrimaryKey,"+
-                    "DECODE((SELECT b.constraint_type FROM all_cons_columns a, all_constraints b WHERE a.owner = '" + sOwner + "' and a.constraint_name = b.constraint_name and b.constraint_type = 'R' AND a.column_name = all_tab_columns.column_name and rownum = 1), 'R', 1, 0) as IsForeignKey,"+
-                    "DECODE((SELECT b.constraint_type FROM all_cons_columns a, all_constraints b WHERE a.owner = '" + sOwner + "' and a.constraint_name = b.constraint_name and b.constraint_type = 'U' AND a.column_name = all_tab_columns.column_name and rownum = 1), 'U', 1, 0) as HasUniqueConstraint,"+
+                    "DECODE((SELECT b.constraint_type FROM all_cons_columns a, all_constraints b WHERE a.owner = '" + sOwner + "' and a.constraint_name = b.constraint_name and b.constraint_type = 'P' AND a.table_name = all_tab_columns.table_name AND a.column_name = all_tab_columns.column_name and rownum = 1), 'P', 1, 0) as IsPrimaryKey,"+
+                    "DECODE((SELECT b.constraint_type FROM all_cons_columns a, all_constraints b WHERE a.owner = '" + sOwner + "' and a.constraint_name = b.constraint_name and b.constraint_type = 'R' AND a.table_name = all_tab_columns.table_name AND a.column_name = all_tab_columns.column_name and rownum = 1), 'R', 1, 0) as IsForeignKey,"+
+                    "DECODE((SELECT b.constraint_type FROM all_cons_columns a, all_constraints b WHERE a.owner = '" + sOwner + "' and a.constraint_name = b.constraint_name and b.constraint_type = 'U' AND a.table_name = all_tab_columns.table_name AND a.column_name = all_tab_columns.column_name and rownum = 1), 'U', 1, 0) as HasUniqueConstraint,"+
                     "DECODE((select sequence_name from all_sequences where sequence_owner = '" + sOwner + "' and rownum = 1), null, 0, 0) as IsIdentity "+
                     "FROM all_tab_columns WHERE all_tab_columns.owner = '" + sOwner + "'";
         }
