@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Data;
 using MiveRo.Framework.Business;
@@ -81,8 +82,8 @@ namespace MiveRo.Framework.Data.Metadata
 
 
 		/// <summary>
-		/// Rebuilds the tables from scratch, but relations are not cleared, so calling it again
-		/// adds more column pairs to relations that already exist.
+		/// Rebuilds the tables from scratch, and resets the column pairs of each relation it
+		/// fills, so calling it again does not repeat them.
 		/// </summary>
 		public virtual void RetriveSchema(DatabaseSchema oSchema)
 		{
@@ -123,6 +124,7 @@ namespace MiveRo.Framework.Data.Metadata
 			}
 
 			//Adding Foreign Keys
+			List<string> oFilledRelations = new List<string>();
 			foreach (MetaSchema.Foreign_KeysRow oForeignKey in oMetaSchema.Foreign_Keys.Rows)
 			{
 				// The relation name is Parent_Child, so for Orders and Lines it becomes
@@ -131,6 +133,12 @@ namespace MiveRo.Framework.Data.Metadata
 				string sRelationName = string.Format("{0}_{1}", oForeignKey.PK_TABLE_NAME, oForeignKey.FK_TABLE_NAME);
 
 				Relation oRelation = oSchema.GetRelation(sRelationName);
+
+				if (!oFilledRelations.Contains(sRelationName))
+				{
+					oFilledRelations.Add(sRelationName);
+					oRelation.RelatedColumns.Clear();
+				}
 
 				oRelation.ParentTable = oForeignKey.PK_TABLE_NAME;
 				oRelation.ChildTable = oForeignKey.FK_TABLE_NAME;
