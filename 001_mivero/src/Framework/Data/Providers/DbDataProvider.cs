@@ -314,6 +314,7 @@ namespace MiveRo.Framework.Data.Providers
                     VSDiagnosticLogger.Diagnostic.DiagnosticLog(ApplicationLayers.DataLayer, SeverityLevels.Exception,
                         "DbDataProvider.ImportData: eccezione durante l'importazione del file " + m_sXmlFilePath,
                         null, e.ToString());
+                    sImportOutMessage = e.Message;
                 }
                 finally
                 {
