@@ -457,14 +457,20 @@ namespace MiveRo.Framework.Data.Reflection
                             // The current value is read first so that a null property is always
                             // assigned, while an equal non-null value is left untouched.
                             object oCheck = propertyInfos[i].GetValue(oEntity, null);
+                            if (oValue == null)
+                            {
+                                if (oCheck == null)
+                                    break;
+                                propertyInfos[i].SetValue(oEntity, null, null);
+                                return true;
+                            }
                             if (oCheck == null)
                             {
                                 Type oValueType = oValue.GetType();
-                                // Any Nullable<T> property accepts the value directly without
-                                // conversion, relying on reflection to unbox into it; other type
-                                // mismatches go through Convert.ChangeType.
+                                // A Nullable<T> property accepts the value directly when it is of
+                                // type T; other type mismatches go through Convert.ChangeType.
                                 if (oValueType.Equals(propertyInfos[i].PropertyType) 
-                                    || (propertyInfos[i].PropertyType.IsGenericType && propertyInfos[i].PropertyType.GetGenericTypeDefinition() == typeof(Nullable<>)))
+                                    || oValueType.Equals(Nullable.GetUnderlyingType(propertyInfos[i].PropertyType)))
                                 {
                                     propertyInfos[i].SetValue(oEntity, oValue, null);
                                 }
@@ -475,7 +481,7 @@ namespace MiveRo.Framework.Data.Reflection
                                     // Convert.ChangeType throws when the value is not IConvertible
                                     // or cannot be converted, and it does not handle Nullable
                                     // target types.
-                                    propertyInfos[i].SetValue(oEntity, Convert.ChangeType(oValue,propertyInfos[i].PropertyType), null);
+                                    propertyInfos[i].SetValue(oEntity, Convert.ChangeType(oValue, Nullable.GetUnderlyingType(propertyInfos[i].PropertyType) ?? propertyInfos[i].PropertyType), null);
                                 }
                                 return true;
                             }
@@ -488,11 +494,11 @@ namespace MiveRo.Framework.Data.Reflection
                                 break;
                             }
 
-                            // oValue is dereferenced here and above, so passing null for a column
-                            // throws NullReferenceException instead of clearing the property.
+                            // A null oValue has already cleared the property above, so oValue is
+                            // not null here.
                             Type oValueType2 = oValue.GetType();
                             if (oValueType2.Equals(propertyInfos[i].PropertyType)
-                                    || (propertyInfos[i].PropertyType.IsGenericType && propertyInfos[i].PropertyType.GetGenericTypeDefinition() == typeof(Nullable<>)))
+                                    || oValueType2.Equals(Nullable.GetUnderlyingType(propertyInfos[i].PropertyType)))
                             {
                                 propertyInfos[i].SetValue(oEntity, oValue, null);
                             }
@@ -500,7 +506,7 @@ namespace MiveRo.Framework.Data.Reflection
                             {
                                 VSDiagnosticLogger.Diagnostic.DiagnosticLog(ApplicationLayers.DataLayer, SeverityLevels.Info, "ReflectionHelper.SetValueOfColumn: il tipo non corrisponde fra il valore da impostare"
                                     + " e la proprità dell'entità. Provo a fare la conversione. Nome Proprietà: " + propertyInfos[i].Name, null, new string[0]);
-                                propertyInfos[i].SetValue(oEntity, Convert.ChangeType(oValue,propertyInfos[i].PropertyType), null);
+                                propertyInfos[i].SetValue(oEntity, Convert.ChangeType(oValue, Nullable.GetUnderlyingType(propertyInfos[i].PropertyType) ?? propertyInfos[i].PropertyType), null);
                             }
                             return true;
                         }
@@ -679,7 +685,7 @@ namespace MiveRo.Framework.Data.Reflection
                                     Type oRelatedEntityType = Type.GetType(oInnerHandlerKey);
                                     if (oRelatedEntityType != null)
                                     {
-                                        oChildTable = oSchema.GetTable(ReflectionHelper.GetTableName(propertyInfos[i].PropertyType));
+                                        oChildTable = oSchema.GetTable(ReflectionHelper.GetTableName(oRelatedEntityType));
                                     }
                                 }
                             }
