@@ -25,6 +25,10 @@ namespace MiveRo.Framework.Data.SQL
       }
       public string BildParametrizedCondition(QueryGenerator oGenerator)
       {
+         if (m_oInnerNodes.Count == 0)
+         {
+            return "";
+         }
          StringBuilder loSb = new StringBuilder();
          loSb.Append("(");
          foreach (IQueryCondition loQueryCondition in m_oInnerNodes)
