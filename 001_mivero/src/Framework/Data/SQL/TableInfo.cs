@@ -168,7 +168,7 @@ namespace MiveRo.Framework.Data.SQL
             for (int i = 0; i < m_oOrderingColumns.Count; i++)
             {
                 aSortColumns[i] = new SortColumn();
-                aSortColumns[i].ColumnName = m_oOrderingColumns[i].ColumnsName;
+                aSortColumns[i].ColumnName = bUniqueName ? String.Format("{0}.{1}", m_sTableName, m_oOrderingColumns[i].ColumnsName) : m_oOrderingColumns[i].ColumnsName;
                 aSortColumns[i].SortDirection = m_oOrderingColumns[i].SortDirection;
             }
 
