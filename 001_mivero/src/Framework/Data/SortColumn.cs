@@ -26,7 +26,7 @@ namespace MiveRo.Framework.Data {
 			if(iIndex > 0) {
 				sEpurateExpression = sExpression.Substring(0, iIndex);
 				iIndex++;
-				sExpression = sExpression.Substring(iIndex, sExpression.Length - iIndex);
+				sExpression = sExpression.Substring(iIndex, sExpression.Length - iIndex).TrimStart();
 			} else {
 				sEpurateExpression = sExpression;
 				sExpression = string.Empty;
