@@ -287,6 +287,8 @@ namespace MiveRo.Framework.Data.Sources
             }
 
             this.m_oSource = oSource;
+            SetStartState();
+            this.m_oStorage = new StringBuilder();
             // New joins are always appended after the last table already linked, so repeated calls
             // extend the chain instead of replacing it.
             while (this.m_oSource.Connector != null)
