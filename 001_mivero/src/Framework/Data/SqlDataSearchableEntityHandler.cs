@@ -97,6 +97,7 @@ namespace MiveRo.Framework.Data
          this.m_oCmdSelect.CommandType = System.Data.CommandType.StoredProcedure;
          this.m_oCmdSelect.Connection = this.m_oConnection;
          this.m_oCmdSearchCommand.CommandType = System.Data.CommandType.StoredProcedure;
+         this.m_oCmdSearchCommand.Connection = this.m_oConnection;
          this.m_oConnection.FireInfoMessageEventOnUserErrors = false;
 
       }
