@@ -293,6 +293,7 @@ namespace MiveRo.Framework.Data
                 try
                 {
                     OpenConnection();
+                    AttachTransaction(oCommand);
 
                     //Fill Parameters
                     fncFillParams(oCommand, oEntity);
@@ -315,7 +316,7 @@ namespace MiveRo.Framework.Data
                         oReader.Close();
                     }
 
-                    if (m_oConnection.State == ConnectionState.Open)
+                    if (m_oConnection.State == ConnectionState.Open && null == m_oTransaction)
                     {
                         m_oConnection.Close();
                     }
@@ -488,14 +489,14 @@ namespace MiveRo.Framework.Data
                         oReader.Close();
                     }
 
-                    if (m_oConnection.State == ConnectionState.Open)
+                    if (m_oConnection.State == ConnectionState.Open && null == m_oTransaction)
                     {
                         m_oConnection.Close();
                     }
                 }
             }
 
-            // Thrown only after the finally block has closed the reader and the connection.
+            // Thrown only after the finally block has closed the reader and, outside a transaction, the connection.
             if (bFoundIt)
             {
                 throw new System.Data.DBConcurrencyException();
@@ -542,7 +543,7 @@ namespace MiveRo.Framework.Data
                         oReader.Close();
                     }
 
-                    if (m_oConnection.State == ConnectionState.Open)
+                    if (m_oConnection.State == ConnectionState.Open && null == m_oTransaction)
                     {
                         m_oConnection.Close();
                     }
@@ -588,7 +589,7 @@ namespace MiveRo.Framework.Data
                 }
                 finally
                 {
-                    if (m_oConnection.State == ConnectionState.Open)
+                    if (m_oConnection.State == ConnectionState.Open && null == m_oTransaction)
                     {
                         m_oConnection.Close();
                     }
