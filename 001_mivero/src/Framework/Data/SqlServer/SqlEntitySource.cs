@@ -160,7 +160,7 @@ namespace MiveRo.Framework.Data.SqlServer
 
       string sSort = GetSortingFields(true);
       // ROW_NUMBER needs an ORDER BY. Explicit sort fields come first, then primary key columns,
-      // then all columns, e.g. OVER (ORDER BY (T.Id)).
+      // then all columns, e.g. OVER (ORDER BY T.Id).
       StringBuilder sbOrderResult = new StringBuilder("SELECT ROW_NUMBER() OVER (ORDER BY ");
       if (!string.IsNullOrEmpty(sSort))
       {
@@ -168,13 +168,12 @@ namespace MiveRo.Framework.Data.SqlServer
       }
       else
       {// quando non ci sono sort uso il campo della chiave primaria per ordinare                
-        sbOrderResult.Append("(");
         bool bCheck = false;
         foreach (DataColumn col in this.Columns)
         {
             if (col.IsPrimaryKey == true)
             {
-            sbOrderResult.Append(string.Format("T.{0},", col.Name));
+            sbOrderResult.Append(string.Format("T.{0},", string.IsNullOrEmpty(col.Alias) ? col.Name : col.Alias));
             bCheck = true;
           }
         }
@@ -188,12 +187,12 @@ namespace MiveRo.Framework.Data.SqlServer
         {
           foreach (DataColumn col in this.Columns)
           {
-              sbOrderResult.Append(string.Format("T.{0},", col.Name));
+              sbOrderResult.Append(string.Format("T.{0},", string.IsNullOrEmpty(col.Alias) ? col.Name : col.Alias));
           }
           sbOrderResult.Remove(sbOrderResult.Length - 1, 1);
         }
 
-        sbOrderResult.Append("))");
+        sbOrderResult.Append(")");
       }
 
       sbOrderResult.Append(" AS RowNumber, ");
