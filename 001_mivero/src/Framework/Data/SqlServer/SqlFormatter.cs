@@ -58,7 +58,7 @@ namespace MiveRo.Framework.Data.SqlServer
             else if (sType.Contains("MONEY"))
                 oResult = DbType.Currency;
             else if (sType.Contains("NUMERIC"))
-                oResult = DbType.VarNumeric;
+                oResult = DbType.Decimal;
             else if (sType.Contains("FLOAT"))
                 oResult = DbType.Double;
             else if (sType.Contains("REAL"))
