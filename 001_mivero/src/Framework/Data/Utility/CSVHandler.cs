@@ -112,9 +112,8 @@ namespace MiveRo.Framework.Data.Utility
             {
                 if (this.m_bSubsituteSeparator)
                 {
-                    // With substitution on, a null field throws here. With it off, a null field is
-                    // written as empty.
-                    sbReturn.Append(aValues[i].ToString().Replace(this.m_cSeparator, this.m_cSeparatorReplacement));
+                    // A null field is written as empty, with substitution on or off.
+                    sbReturn.Append(Convert.ToString(aValues[i]).Replace(this.m_cSeparator, this.m_cSeparatorReplacement));
                 }
                 else
                 {
@@ -174,7 +173,7 @@ namespace MiveRo.Framework.Data.Utility
             // Animo la sostituzione
             for (int i = 0; i < this.m_aHeaders.Length && this.m_bSubsituteSeparator; i++)
             {
-                this.m_aHeaders[i].Replace(this.m_cSeparatorReplacement, this.m_cSeparator);
+                this.m_aHeaders[i] = this.m_aHeaders[i].Replace(this.m_cSeparatorReplacement, this.m_cSeparator);
             }
         }
 
@@ -191,7 +190,7 @@ namespace MiveRo.Framework.Data.Utility
             // Animo la sostituzione
             for (int i = 0; i < aValues.Length && this.m_bSubsituteSeparator; i++)
             {
-                aValues[i].Replace(this.m_cSeparatorReplacement, this.m_cSeparator);
+                aValues[i] = aValues[i].Replace(this.m_cSeparatorReplacement, this.m_cSeparator);
             }
 
             return aValues;
