@@ -2,6 +2,7 @@ using System;
 using mivero.Logger;
 using System.Xml;
 using System.Threading;
+using System.Globalization;
 
 namespace MiveRo.Framework.Data.Utility
 {
@@ -165,8 +166,8 @@ namespace MiveRo.Framework.Data.Utility
         }
 
         /// <summary>
-        /// double.TryParse uses the current culture, so "1.5" may fail or parse differently under a
-        /// comma-decimal culture.
+        /// The value is parsed with the invariant culture first, so "1.5" reads the same under any
+        /// culture; a value the invariant culture rejects is then parsed with the current culture.
         /// </summary>
         public static double? ReadDoubleValue(XmlNode oNode, string sAttribute)
         {
@@ -174,7 +175,7 @@ namespace MiveRo.Framework.Data.Utility
             {
                 XmlAttribute oAttribute = oNode.Attributes[sAttribute];
                 double dblResult = 0;
-                if (double.TryParse(oAttribute.Value, out dblResult))
+                if (double.TryParse(oAttribute.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out dblResult) || double.TryParse(oAttribute.Value, out dblResult))
                 {
                     VSDiagnosticLogger.Diagnostic.DiagnosticLog(ApplicationLayers.GenericLevel, SeverityLevels.Info, "Configurazione: impostato " + oNode.Name + " a " + dblResult.ToString(), null);
                     return dblResult;
