@@ -93,7 +93,7 @@ namespace mivero.Logger
             }
             if (m_oReadCommand != null)
             {
-                m_oReadCommand.CommandText = "SELECT Message, LogLevel, LogDateTime FROM " + m_sTableName + " WHERE (LogLevel <= @LogLevel OR null) AND ((LogDateTime >= @DateFrom && LogDateTime <= @DateTo) OR null)";
+                m_oReadCommand.CommandText = "SELECT Message, LogLevel, LogDateTime FROM " + m_sTableName + " WHERE (LogLevel <= @LogLevel OR @LogLevel IS NULL) AND (LogDateTime >= @DateFrom OR @DateFrom IS NULL) AND (LogDateTime <= @DateTo OR @DateTo IS NULL)";
                 m_oReadCommand.Connection = m_oDbConnection;
             }
         }
@@ -169,10 +169,17 @@ namespace mivero.Logger
         {
            List<LogMessage> aoLogMessages;
            aoLogMessages = new List<LogMessage>();
+           Boolean bOpened = false;
            try
             {
                 // Parameters are filled by position: level, start date, end date. A null date is
-                // sent as DBNull. This method neither opens nor closes the connection.
+                // sent as DBNull. A closed connection is opened here and closed again when done.
+                if (m_oDbConnection.State != ConnectionState.Open)
+                {
+                    m_oDbConnection.ConnectionString = m_sConnectionString;
+                    m_oDbConnection.Open();
+                    bOpened = true;
+                }
                 m_oReadCommand.Parameters[0].Value = iLogLevel;
                 m_oReadCommand.Parameters[1].Value = oFromDate.HasValue ? (object)oFromDate.Value : DBNull.Value;
                 m_oReadCommand.Parameters[2].Value = oToDate.HasValue ? (object)oToDate.Value : DBNull.Value;
@@ -193,6 +200,13 @@ namespace mivero.Logger
                 // far.
                 Console.WriteLine("Non è stato istanziato il comando per ricavare la lista di log: Utilizzare un comando di lettura del database valido");
                 return aoLogMessages;
+            }
+            finally
+            {
+                if (bOpened && m_oDbConnection != null && m_oDbConnection.State == ConnectionState.Open)
+                {
+                    m_oDbConnection.Close();
+                }
             }
             
         }
