@@ -13,7 +13,7 @@ namespace mivero.application.data.Automation
 		{
 			// The "s" pattern gives values such as 2020-03-05T14:07:09, with a literal T between
 			// date and time.
-			return String.Format("TO_DATE('{0}','yyyy-MM-ddTHH:mm:ss')", dtValue.ToString("s"));
+			return String.Format("TO_DATE('{0}','YYYY-MM-DD\"T\"HH24:MI:SS')", dtValue.ToString("s"));
 		}
 
 		#endregion
