@@ -157,12 +157,11 @@ namespace MiveRo.Framework.Data
         }
 
         /// <summary>
-        /// A char is emitted unquoted, so any caller needing a text literal has to add quotes
-        /// itself.
+        /// A char is emitted as a one-character text literal.
         /// </summary>
         protected virtual string FormatChar(Char cValue)
         {
-            return cValue.ToString(oFormatInfo);
+            return FormatString(cValue.ToString());
         }
 
         protected virtual string FormatSingle(Single fValue)

@@ -177,7 +177,7 @@ namespace mivero.application.data.Automation
 		/// <returns></returns>
 		protected virtual string FormatChar(Char cValue)
 		{
-			return cValue.ToString(this.oFormatInfo);
+			return this.FormatString(cValue.ToString());
 		}
 
 		/// <summary>
