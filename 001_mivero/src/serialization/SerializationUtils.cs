@@ -216,12 +216,15 @@ namespace mivero.serialization
 
                 finally
                 {
-                    if (oStream != null)
+                    if (oStream != null && bCloseStream)
                     {
                         oStream.Close();
                     }
+                    else if (oStream != null && bCloseStream == false ) {
+                        oStream.Position = 0;
+                    }
 
-                    if (oXmlReader != null)
+                    if (oXmlReader != null && bCloseStream)
                     {
                         oXmlReader.Close();
                     }
