@@ -105,10 +105,10 @@ namespace mivero.undo
         /// <param name="bEraseRedo">Indica se pulire il buffer redo. False quando un'operazione</param>
         private void AddAction(Action oAction, bool bEraseRedo)
         {
-            // With a limit N the undo list holds at most N-1 entries. For example, with N=3 and
-            // two entries already stored, the oldest one is dropped before the new one is
+            // With a limit N the undo list holds at most N entries. For example, with N=3 and
+            // three entries already stored, the oldest one is dropped before the new one is
             // appended.
-            if (m_bLimitedBuffer && this.UndoActionsCount >= m_iBufferLimit - 1)
+            if (m_bLimitedBuffer && this.UndoActionsCount >= m_iBufferLimit)
             {
                 this.m_aoUndoableActions.RemoveAt(0);
             }
