@@ -168,9 +168,14 @@ namespace MiveRo.Framework.Windows.ViewModels
                             T oModel = m_oInnerList[iIndex].Model;
                             m_oCollection.Remove(oModel);
                         }
-                        // After a delete the inner list is null; any later list access that does
-                        // not first rebuild it from Empty will fail.
-                        m_oInnerList = null;
+                        for (int iIndex = 0; iIndex < m_oDeletedList.Count; iIndex++)
+                        {
+                            m_oDeletedList[iIndex].GetEntity();
+                            T oModel = m_oDeletedList[iIndex].Model;
+                            m_oCollection.Remove(oModel);
+                        }
+                        // After a delete the inner list is emptied.
+                        m_oInnerList.Clear();
                         m_oAddedList.Clear();
                         m_oDeletedList.Clear();
                     }
@@ -281,7 +286,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 
             lock (m_oSyncObject)
             {
-                m_oInnerList = null;
+                m_oInnerList.Clear();
                 m_oAddedList.Clear();
                 m_oDeletedList.Clear();
             }
