@@ -44,10 +44,10 @@ namespace MiveRo.Framework.Windows.ViewModels
                             // The key is the type name without the suffix. For example,
                             // "CustomerViewModel" gives "Customer".
                             sEntityTypeName = sEntityTypeName.Substring(0, sEntityTypeName.Length - "ViewModel".Length);
-                            // Two qualifying types with the same simple name, even in different
-                            // namespaces, make Add throw. That exception is not caught below, so
-                            // the type initializer fails.
-                            s_oViewModelTypes.Add(sEntityTypeName, arrayTypes[iTypesIndex]);
+                            // Of two qualifying types with the same simple name, even in different
+                            // namespaces, only the first one found is registered.
+                            if (!s_oViewModelTypes.ContainsKey(sEntityTypeName))
+                                s_oViewModelTypes.Add(sEntityTypeName, arrayTypes[iTypesIndex]);
                         }
                     }
                 }
@@ -129,8 +129,16 @@ namespace MiveRo.Framework.Windows.ViewModels
             {
                 // The view model is built for the runtime type. If an element is a subclass of T,
                 // or its registered view model derives from another closing, the cast yields null
-                // and null is added.
+                // and a view model for T is built instead.
                 EntityViewModel<T> oViewModel = EntityViewModelProvider.GetViewModel(oEntity) as EntityViewModel<T>;
+                if (oViewModel == null)
+                {
+                    Type oViewModelType;
+                    if (EntityViewModelProvider.TryGetType(typeof(T), out oViewModelType))
+                        oViewModel = Activator.CreateInstance(oViewModelType, oEntity) as EntityViewModel<T>;
+                    if (oViewModel == null)
+                        oViewModel = Activator.CreateInstance(typeof(EntityViewModel<T>), oEntity) as EntityViewModel<T>;
+                }
                 oViewModels.Add(oViewModel);
             }
 
