@@ -347,12 +347,12 @@ namespace MiveRo.Framework.Windows.ViewModels
 		}
 
 		/// <summary>
-		/// Walks the base type chain comparing open generic definitions; it stops at Object, so for
-		/// an interface, whose BaseType is null, it would dereference null.
+		/// Walks the base type chain comparing open generic definitions; it stops at Object or at a
+		/// null BaseType, as for an interface.
 		/// </summary>
 		protected Boolean IsSubclassOfRawGeneric(Type generic, Type toCheck)
 		{
-			while (toCheck != typeof(Object))
+			while (toCheck != null && toCheck != typeof(Object))
 			{
 				Type cur = toCheck.IsGenericType ? toCheck.GetGenericTypeDefinition() : toCheck;
 
@@ -391,10 +391,10 @@ namespace MiveRo.Framework.Windows.ViewModels
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
 
 						IList list = property.GetValue(oModel) as IList;
-						// The reflection lookup happens before the null check on oViewModel, so a
-						// null child view model property value throws here.
-						PropertyInfo propertyInfo = oViewModel.GetType().GetProperty("Model");
-						EventInfo stateChangedEventInfo = oViewModel.GetType().GetEvent("StateChanged");
+						// The reflection lookup is skipped when the child view model property
+						// value is null.
+						PropertyInfo propertyInfo = oViewModel != null ? oViewModel.GetType().GetProperty("Model") : null;
+						EventInfo stateChangedEventInfo = oViewModel != null ? oViewModel.GetType().GetEvent("StateChanged") : null;
 
 						if (oViewModel != null && list != null && propertyInfo != null)
 						{
@@ -418,8 +418,8 @@ namespace MiveRo.Framework.Windows.ViewModels
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
 
 						BusinessEntity oEntity = property.GetValue(oModel) as BusinessEntity;
-						PropertyInfo propertyInfo = oViewModel.GetType().GetProperty("Model");
-						EventInfo stateChangedEventInfo = oViewModel.GetType().GetEvent("StateChanged");
+						PropertyInfo propertyInfo = oViewModel != null ? oViewModel.GetType().GetProperty("Model") : null;
+						EventInfo stateChangedEventInfo = oViewModel != null ? oViewModel.GetType().GetEvent("StateChanged") : null;
 
 						if (oViewModel != null && oEntity != null && propertyInfo != null)
 						{
@@ -482,7 +482,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						EventInfo stateChangedEventInfo = oViewModel.GetType().GetEvent("StateChanged");
+						EventInfo stateChangedEventInfo = oViewModel != null ? oViewModel.GetType().GetEvent("StateChanged") : null;
 
 						if (oViewModel != null && stateChangedEventInfo != null)
 						{
@@ -497,7 +497,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						EventInfo stateChangedEventInfo = oViewModel.GetType().GetEvent("StateChanged");
+						EventInfo stateChangedEventInfo = oViewModel != null ? oViewModel.GetType().GetEvent("StateChanged") : null;
 
 						if (oViewModel != null && stateChangedEventInfo != null)
 						{
@@ -547,7 +547,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						MethodInfo methodInfo = oViewModel.GetType().GetMethod("SetCollection");
+						MethodInfo methodInfo = oViewModel != null ? oViewModel.GetType().GetMethod("SetCollection") : null;
 
 						if (oViewModel != null && methodInfo != null && oViewModel.State == ViewModelState.Empty)
 						{
@@ -561,8 +561,8 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						MethodInfo methodInfo = oViewModel.GetType().GetMethod("SetCollection");
-						PropertyInfo autoSet = oViewModel.GetType().GetProperty("AutoSet");
+						MethodInfo methodInfo = oViewModel != null ? oViewModel.GetType().GetMethod("SetCollection") : null;
+						PropertyInfo autoSet = oViewModel != null ? oViewModel.GetType().GetProperty("AutoSet") : null;
 
 						// Connectors load only when their AutoSet property is true; a missing
 						// AutoSet property throws at the cast.
@@ -579,7 +579,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						MethodInfo methodInfo = oViewModel.GetType().GetMethod("SetEntity");
+						MethodInfo methodInfo = oViewModel != null ? oViewModel.GetType().GetMethod("SetEntity") : null;
 
 						if (oViewModel != null && methodInfo != null && oViewModel.State == ViewModelState.Empty)
 						{
@@ -635,7 +635,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						MethodInfo methodInfo = oViewModel.GetType().GetMethod("GetCollection");
+						MethodInfo methodInfo = oViewModel != null ? oViewModel.GetType().GetMethod("GetCollection") : null;
 
 						if (oViewModel != null && methodInfo != null && oViewModel.State == ViewModelState.Modified && oViewModel.State != ViewModelState.Empty)
 						{
@@ -650,7 +650,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						MethodInfo methodInfo = oViewModel.GetType().GetMethod("GetEntity");
+						MethodInfo methodInfo = oViewModel != null ? oViewModel.GetType().GetMethod("GetEntity") : null;
 
 						if (oViewModel != null && methodInfo != null && (oViewModel.State == ViewModelState.Modified || oViewModel.State == ViewModelState.Deleted) && oViewModel.State != ViewModelState.Empty)
 						{
@@ -701,9 +701,9 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						MethodInfo methodInfo = oViewModel.GetType().GetMethod("ResetCollection");
+						MethodInfo methodInfo = oViewModel != null ? oViewModel.GetType().GetMethod("ResetCollection") : null;
 
-						if (oViewModel != null && methodInfo != null && (oViewModel.State == ViewModelState.Empty))
+						if (oViewModel != null && methodInfo != null && (oViewModel.State == ViewModelState.Modified || oViewModel.State == ViewModelState.Deleted))
 						{
 							methodInfo.Invoke(oViewModel, null);
 						}
@@ -715,7 +715,7 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						MethodInfo methodInfo = oViewModel.GetType().GetMethod("ResetCollection");
+						MethodInfo methodInfo = oViewModel != null ? oViewModel.GetType().GetMethod("ResetCollection") : null;
 
 						if (oViewModel != null && methodInfo != null && oViewModel.State != ViewModelState.Empty)
 						{
@@ -730,9 +730,9 @@ namespace MiveRo.Framework.Windows.ViewModels
 					if (viewModelProperty != null && viewModelProperty.ComponentType == GetType())
 					{
 						INotifyStateChanged oViewModel = viewModelProperty.GetValue(this) as INotifyStateChanged;
-						MethodInfo methodInfo = oViewModel.GetType().GetMethod("ResetEntity");
+						MethodInfo methodInfo = oViewModel != null ? oViewModel.GetType().GetMethod("ResetEntity") : null;
 
-						if (oViewModel != null && methodInfo != null && (oViewModel.State == ViewModelState.Empty))
+						if (oViewModel != null && methodInfo != null && (oViewModel.State != ViewModelState.Empty))
 						{
 							methodInfo.Invoke(oViewModel, null);
 						}
