@@ -189,12 +189,12 @@ namespace System.Collections.Specialized
 		}
 
 		/// <summary>
-		/// Only Reset passes the first check. Both lists must then be non-null, and both indexes
+		/// Only Replace passes the first check. Both lists must then be non-null, and both indexes
 		/// are set to 0.
 		/// </summary>
 		public NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction action, IList newItems, IList oldItems)
 		{
-			if (action != NotifyCollectionChangedAction.Reset)
+			if (action != NotifyCollectionChangedAction.Replace)
 			{
 				throw new ArgumentException("action");
 			}
