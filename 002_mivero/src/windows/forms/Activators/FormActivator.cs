@@ -2,6 +2,7 @@ namespace mivero.windows.forms.Activators
 {
     using System;
     using System.Drawing;
+    using System.Runtime.InteropServices;
     using System.Security.Permissions;
     using System.Windows.Forms;
 
@@ -16,6 +17,25 @@ namespace mivero.windows.forms.Activators
             this.m_sUIObjectSuffix = "Form";
         }
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
+        private static Icon CreateOwnedIcon(IntPtr hIcon)
+        {
+            try
+            {
+                using (Icon oIcon = Icon.FromHandle(hIcon))
+                {
+                    return (Icon) oIcon.Clone();
+                }
+            }
+            finally
+            {
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    DestroyIcon(hIcon);
+            }
+        }
+
         protected override IUserInterfaceObject CreateUIInstance()
         {
             IUserInterfaceObject oUIObject = base.CreateUIInstance();
@@ -25,7 +45,7 @@ namespace mivero.windows.forms.Activators
                 ((Form) oUIObject).FormClosed += new FormClosedEventHandler(this.FormActivator_FormClosed);
                 if (this.CommandImage != null)
                 {
-                    ((Form) oUIObject).Icon = Icon.FromHandle(this.CommandImage.GetHicon());
+                    ((Form) oUIObject).Icon = CreateOwnedIcon(this.CommandImage.GetHicon());
                 }
             }
             return oUIObject;
@@ -42,7 +62,7 @@ namespace mivero.windows.forms.Activators
                 ((Form) oUIObject).FormClosed += new FormClosedEventHandler(this.FormActivator_FormClosed);
                 if (this.CommandImage != null)
                 {
-                    ((Form) oUIObject).Icon = Icon.FromHandle(this.CommandImage.GetHicon());
+                    ((Form) oUIObject).Icon = CreateOwnedIcon(this.CommandImage.GetHicon());
                 }
             }
             return oUIObject;
