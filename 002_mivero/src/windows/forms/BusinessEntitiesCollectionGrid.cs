@@ -129,6 +129,11 @@ namespace mivero.windows.forms
             {
                 return;
             }
+            if (e is DataGridViewCellMouseEventArgs)
+            {
+                // The same double click also raises MouseDoubleClick, which handles it
+                return;
+            }
             if (!(string.IsNullOrEmpty(m_sCommandBindersName)))
             {
                 //
@@ -314,6 +319,10 @@ namespace mivero.windows.forms
                     {
                         //Don't make any change and just continue
                     }
+                    catch (System.InvalidCastException)
+                    {
+                        //Don't make any change and just continue
+                    }
                 }
             }
         }
@@ -358,10 +367,14 @@ namespace mivero.windows.forms
             {
                 try
                 {
-                    if (!m_oTypeProperties[sDataMember].PropertyType.IsGenericType 
-                        || m_oTypeProperties[sDataMember].PropertyType.GetGenericTypeDefinition() != typeof(Nullable<>))
+                    System.Type oUnderlyingType = Nullable.GetUnderlyingType(m_oTypeProperties[sDataMember].PropertyType);
+                    if (oUnderlyingType == null)
                     {
                         oValue = Convert.ChangeType(oValue, m_oTypeProperties[sDataMember].PropertyType);
+                    }
+                    else if (oValue != null)
+                    {
+                        oValue = Convert.ChangeType(oValue, oUnderlyingType);
                     }
                     m_oTypeProperties[sDataMember].SetValue(oEntity, oValue, null);
                     oValue= m_oTypeProperties[sDataMember].GetValue(oEntity, null);
@@ -370,6 +383,10 @@ namespace mivero.windows.forms
                 catch (System.FormatException fx)
                 {
                     Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = fx.Message;
+                }
+                catch (System.InvalidCastException cx)
+                {
+                    Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = cx.Message;
                 }
             }
             Rows[e.RowIndex].Cells[e.ColumnIndex].Value = oValue;
@@ -477,7 +494,7 @@ namespace mivero.windows.forms
         /// </summary>
         public void Refresh(int iRowIndex)
         {
-            if (iRowIndex < NewRowIndex)
+            if (iRowIndex < (NewRowIndex >= 0 ? NewRowIndex : Rows.Count))
             {
                 BusinessEntity oEntity = Rows[iRowIndex].Tag as BusinessEntity;
                 if (oEntity != null)
