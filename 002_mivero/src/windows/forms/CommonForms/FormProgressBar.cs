@@ -105,9 +105,10 @@ namespace mivero.windows.forms.CommonForms
 
         static void FormProgressBar_Activated(object sender, EventArgs e)
         {
-            if (m_frmProgress != null)
+            FormProgressBar frm = m_frmProgress;
+            if (frm != null && frm.IsHandleCreated)
             {
-                m_frmProgress.Activate();
+                frm.BeginInvoke(new MethodInvoker(frm.Activate));
                 // Needed so that the progress dialog doesn't stay behind the
                 // main form if the user clicks on the main form before clicking
                 // on the dialog.
@@ -123,6 +124,10 @@ namespace mivero.windows.forms.CommonForms
         {
             // Give a small amount of time for thread to startup.'
             Thread.Sleep(100);
+
+            // Wait until the worker thread has created the form so the close flag reaches it.
+            while (m_frmProgress == null && ms_oThread != null && ms_oThread.IsAlive)
+                Thread.Sleep(10);
 
             // Unhook the event.
             if (Application.OpenForms.Count > 0)
