@@ -538,9 +538,9 @@ namespace mivero.windows.forms.Controls
                 }
             }
 
-            // m_bInsertingEntity chooses between insert and update. The flag is cleared only after
-            // a successful insert. If OnEntitySaving cancels, the control stays in insert mode
-            // with the new entity still in the editor.
+            // m_bInsertingEntity chooses between insert and update. The flag is cleared after a
+            // successful insert or when the create dialog is closed without OK. If OnEntitySaving
+            // cancels, the control stays in insert mode with the new entity still in the editor.
             if (m_bInsertingEntity) // si sta inserendo un record nuovo
             {
                 if (InsertEntity(oEntity) == true) // entità inserita
@@ -568,16 +568,15 @@ namespace mivero.windows.forms.Controls
             {
                 if (oEntity != null)
                 {
-                    // Declining the update puts the selected list item's entity back into the
-                    // editor. This reads SelectedItems[0], so it expects exactly the row being
-                    // edited to be selected.
+                    // Declining the update puts the entity being saved back into the
+                    // editor, whatever row is currently selected.
                     if (m_bAskConfirmForUpdate)
                     {
                         if (AskConfirmForUpdate() == false)
                         {
                             if (HasEditingControl() == true)
                             {
-                                m_ctrlEntityControl.Entity = m_lvEntitiesList.SelectedItems[0].Tag as BusinessEntity;
+                                m_ctrlEntityControl.Entity = oEntity;
                             }
 
                             return;
@@ -782,6 +781,10 @@ namespace mivero.windows.forms.Controls
                     BusinessEntity oEntity = oForm.Entity;
                     SaveEntity(oEntity);
                 }
+                else
+                {
+                    m_bInsertingEntity = false;
+                }
                 m_lvEntitiesList.Enabled = true;
             }
         }
@@ -831,8 +834,7 @@ namespace mivero.windows.forms.Controls
         protected virtual void m_btnDeleteEntity_Click(object sender, EventArgs e)
         {
             // Deleting while a new entity is being drafted only abandons the draft and skips the
-            // delete confirmation. Any rows still selected in the list are then deleted below
-            // without asking.
+            // delete confirmation. Rows still selected in the list are left untouched.
             if (m_bInsertingEntity)
             {
                 m_btnAddEntity.Enabled = true;
@@ -843,6 +845,8 @@ namespace mivero.windows.forms.Controls
                     m_ctrlEntityControl.Entity = null;
                     m_ctrlEntityControl.Enabled = false;
                 }
+
+                return;
             }
             else
             {
@@ -995,11 +999,10 @@ namespace mivero.windows.forms.Controls
 
             for (int i=0; i<m_lvEntitiesList.Items.Count; i++)
             {     
-                oItem = m_lvEntitiesList.Items[i];
-
                 // Items are matched by reference identity of the Tag, not by entity equality.
-                if ((BusinessEntity)oItem.Tag == oEntity)
+                if ((BusinessEntity)m_lvEntitiesList.Items[i].Tag == oEntity)
                 {
+                    oItem = m_lvEntitiesList.Items[i];
                     break;
                 }
             }
