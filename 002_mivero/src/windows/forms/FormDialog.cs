@@ -55,18 +55,13 @@ namespace mivero.windows.forms
                                                 System.Windows.Forms.TextBox).ReadOnly;
                         }
 
-                        // A second true call overwrites the saved value with the already-changed
-                        // state. Example: an enabled button is saved as true on the first call and
-                        // as false on the second, so a later false call leaves it disabled.
+                        // A second true call keeps the value saved by the first call, so a later
+                        // false call restores the state the control had before.
                         if (!m_aoControlsEnbledOriginalStatus.
                                 ContainsKey(oControl))
                         {
                             m_aoControlsEnbledOriginalStatus.Add(oControl,
                                                         bEnabledState); 
-                        }
-                        else
-                        {
-                            m_aoControlsEnbledOriginalStatus[oControl] = bEnabledState;
                         }
 
 
@@ -89,6 +84,7 @@ namespace mivero.windows.forms
                             ContainsKey(oControl))
                         {
                             bEnabledOriginalState = m_aoControlsEnbledOriginalStatus[oControl];
+                            m_aoControlsEnbledOriginalStatus.Remove(oControl);
 
                             if (oControl is System.Windows.Forms.TextBox)
                             {
