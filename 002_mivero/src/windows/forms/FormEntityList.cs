@@ -873,8 +873,11 @@ namespace mivero.windows.forms
 							// Legge il record in conflitto
 							m_oEntityHandler.Read(((IdBusinessEntity)oEntity).EntityId);
 
-							// A questo punto l'Entity è sincronizzata
-							bReturn = true;
+							// Ristampa la lista con i dati attuali del database
+							PopulateListView();
+
+							// L'Entity a video resta quella non sincronizzata: il salvataggio non è riuscito
+							bReturn = false;
 						}
 						catch (Exception oEx)
 						{
