@@ -329,7 +329,14 @@ namespace mivero.windows.forms  {
                     InitializeEntityHanlders();
                     InitializeEntityValidators();
                 }
-            } catch (Exception) { }
+            } catch (Exception oEx) {
+                Logger.VSDiagnosticLogger.Diagnostic.DiagnosticLog(
+                    Logger.ApplicationLayers.UserInterface
+                    , Logger.SeverityLevels.Error
+                    , "Errore nell'inizializzazione della form principale"
+                    , null
+                    , oEx.ToString());
+            }
 		}
 		
 		/// <summary>
