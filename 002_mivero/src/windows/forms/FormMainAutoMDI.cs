@@ -602,7 +602,7 @@ namespace mivero.windows.forms
                 // When the auto DB handler is off, subscribers to OpeningConnectionStringForm can
                 // set Cancel to skip the connection check completely. Only a failed check shows
                 // the error box.
-                if (!m_oAppConfiguration.UseAutoDbHandler)
+                if (m_oAppConfiguration != null && !m_oAppConfiguration.UseAutoDbHandler)
                 {
                     bool needToRegisterStringConnection = OnOpeningConnectionStringForm();
                     if (needToRegisterStringConnection)
@@ -616,7 +616,7 @@ namespace mivero.windows.forms
                         }
                     }
                 }
-                else
+                else if (m_oAppConfiguration != null)
                 {
                     // With the auto DB handler on, checking or installing the database replaces
                     // the manual check above. It can still end in CheckConnectionString on a run
