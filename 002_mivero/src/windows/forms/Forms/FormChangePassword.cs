@@ -142,8 +142,14 @@ namespace mivero.windows.forms.Forms
 
         private void m_btnOk_Click(object sender, System.EventArgs e)
         {
-            // Only the pin, old password and new password reach the handler. The confirmation box
-            // text is not included.
+            if (this.m_txtPassword.Text != this.m_txtConfirmPassword.Text)
+            {
+                this.m_pnlError.Visible = true;
+                this.DialogResult = DialogResult.None;
+                return;
+            }
+            // The confirmation box was checked above; only the pin, old password and new
+            // password reach the handler.
             ChangePasswordEventArg args = new ChangePasswordEventArg(this.m_sPin,
                                                                      this.m_txtOldPassword.Text,
                                                                      this.m_txtPassword.Text);
