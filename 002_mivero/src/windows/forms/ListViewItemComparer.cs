@@ -73,8 +73,8 @@ namespace mivero.windows.forms
             DateTime dtFirstValue;
             DateTime dtSecondValue;
 
-            // When both values also parse as dates, this result replaces the number result.
-            if (DateTime.TryParse(sFirstValue, out dtFirstValue) && DateTime.TryParse(sSecondValue, out dtSecondValue))
+            // When both values parse as dates but not both as numbers, this result replaces the text result.
+            if (!(decimal.TryParse(sFirstValue, out dFirstValue) && decimal.TryParse(sSecondValue, out dSecondValue)) && DateTime.TryParse(sFirstValue, out dtFirstValue) && DateTime.TryParse(sSecondValue, out dtSecondValue))
             {
                 if (dtFirstValue > dtSecondValue)
                 {
