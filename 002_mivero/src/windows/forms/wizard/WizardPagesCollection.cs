@@ -63,6 +63,8 @@ namespace mivero.windows.forms.wizard {
                 } else {
                     owner.SelectedIndex = InnerList.Count - 1;
                 }
+            } else if (owner.SelectedIndex > index) {
+                owner.SelectedIndex = owner.SelectedIndex - 1;
             }
         }
     }
