@@ -117,8 +117,7 @@ namespace WorkTrackerLite
 
         protected override void OnSetEntity(ref BusinessEntity oOldEntity, BusinessEntity oNewEntity)
         {
-            // A null entity blanks the scalar fields and the customer. The projects list keeps
-            // whatever collection it already had.
+            // A null entity blanks the scalar fields, the customer and the projects list.
             if (oNewEntity == null)
             {
                 m_txtCodiceCommessa.Text = "";
@@ -129,6 +128,7 @@ namespace WorkTrackerLite
                 m_nupSpese.Text = "";
 
                 m_ctrlClienteListControl.Entity = null;
+                m_ctrlProgettiList.EntityCollection = null;
 
                 return;
             }

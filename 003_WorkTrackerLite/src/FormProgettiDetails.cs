@@ -81,6 +81,7 @@ namespace WorkTrackerLite
 			{
 				m_txtCodiceProgetto.Text = "";
 				m_rtbDescrizione.Text = "";
+				m_ctrlAttivitaList.EntityCollection = null;
 			}
 			else
 			{

@@ -91,7 +91,7 @@ namespace WorkTrackerLite
 
         protected override void OnSetEntity(ref BusinessEntity oOldEntity, BusinessEntity oNewEntity)
         {
-            // With no entity, only the text boxes are emptied before returning.
+            // With no entity, the text boxes and the pay-rate list are emptied before returning.
             if (oNewEntity == null)
             {
                 m_txtNomeSviluppatore.Text = "";
@@ -99,6 +99,7 @@ namespace WorkTrackerLite
                 m_txtUtenteWindows.Text = "";
                 m_txtWtlLogin.Text = "";
                 m_txtWtlPassword.Text = "";
+                m_oCtrlRetribuzioniList.EntityCollection = null;
                 return;
             }
 
