@@ -412,6 +412,8 @@ namespace WorkTrackerLite
             {
                 m_oTimeRecord.Modify();
                 m_oTimeRecordsHandler.Update(m_oTimeRecord);
+                m_txtTempoAttuale.Text = AttivitaSviluppatore.FormatMinutes(m_oTimeRecord.MinutiImpiegati);
+                m_txtTempoSomma.Text = "";
             }
             else
             {

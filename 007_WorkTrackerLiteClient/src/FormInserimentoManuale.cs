@@ -367,6 +367,8 @@ namespace WorkTrackerLiteClient
             {
                 m_oTimeRecord.Modify();
                 m_oTimeRecordsHandler.Update(m_oTimeRecord);
+                m_txtTempoAttuale.Text = AttivitaSviluppatore.FormatMinutes(m_oTimeRecord.MinutiImpiegati);
+                m_txtTempoSomma.Text = "";
             }
             else
             {
