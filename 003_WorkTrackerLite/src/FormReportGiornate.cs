@@ -300,14 +300,14 @@ namespace WorkTrackerLite
                 if(string.IsNullOrEmpty(m_cbCommesse.Text) == false)
                 { szCommessa = m_cbCommesse.Text; }
 
-                string sXmlOutput = "<?xml version=\"1.0\" encoding=\"windows-1250\"?>\n";
-                sXmlOutput += "<?xml-stylesheet type=\"text/xsl\" href=\"" + xsltFile + "\"?>";
+                string sXmlOutput = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n";
+                sXmlOutput += "<?xml-stylesheet type=\"text/xsl\" href=\"" + System.Security.SecurityElement.Escape(xsltFile) + "\"?>";
 
                 sXmlOutput += "<ReportGiornate>\n";
                 // The stylesheet's folder is passed so the report can locate files kept beside it.
-                sXmlOutput += "<ImagePath>"+Path.GetDirectoryName(xsltFile)+"</ImagePath>";
-                sXmlOutput += "<Persona>" + szSviluppatore + "</Persona>\n";
-                sXmlOutput += "<Commessa>" + szCommessa + "</Commessa>\n";
+                sXmlOutput += "<ImagePath>"+System.Security.SecurityElement.Escape(Path.GetDirectoryName(xsltFile))+"</ImagePath>";
+                sXmlOutput += "<Persona>" + System.Security.SecurityElement.Escape(szSviluppatore) + "</Persona>\n";
+                sXmlOutput += "<Commessa>" + System.Security.SecurityElement.Escape(szCommessa) + "</Commessa>\n";
                 sXmlOutput += "<DataDa>" + m_dtDataInizio.Value.ToShortDateString() + "</DataDa>\n";
                 sXmlOutput += "<DataA>" + m_dtDataFine.Value.ToShortDateString() + "</DataA>\n";
 
