@@ -94,9 +94,10 @@ namespace WorkTrackerLite
 
 					// The job order of the project is preselected. Every item is cast to
 					// IdBusinessItemRestringable, so any other item type in the combo throws.
-					if (m_oEntity != null)
+					m_cmbCommessa.SelectedIndex = -1;
+					if (oNewEntity != null)
 					{
-						Progetto oProgetto = m_oEntity as Progetto;
+						Progetto oProgetto = oNewEntity as Progetto;
 						int iIndex = 0;
 						foreach (IdBusinessItemRestringable item in m_cmbCommessa.Items)
 						{

@@ -118,7 +118,8 @@ namespace WorkTrackerLite
             m_oCtrlRetribuzioniList.EntityCollection = oSviluppatore.Retribuzioni;
 
             // Matching is by id against the combo entries; if no entry matches, or no group is
-            // set, the selection is not changed here.
+            // set, the combo is left with no selection.
+            m_cbGruppo.SelectedIndex = -1;
             if (oSviluppatore.Gruppo != null)
             {
                 foreach (var item in m_cbGruppo.Items)
