@@ -257,9 +257,9 @@ namespace WorkTrackerLite
 					LogListener.Log("Initialize Application: eccezione nella lettura dell'utente Windows " + ex.ToString(), LogLevels.errorLevel);
 				}
 
-				// A Windows user with no developer record makes this a first run, even when the
-				// registry key already exists.
-				if (oSviluppatori.Count == 0)
+				// A Windows user with no developer record makes this a first run only when the
+				// registry key is also missing.
+				if (oSviluppatori.Count == 0 && IsFirstRun())
 				{
 					m_bIsFirstRun = true;
 				}
