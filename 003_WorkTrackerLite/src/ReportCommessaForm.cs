@@ -261,6 +261,12 @@ namespace WorkTrackerLite
         {
             if(Program.SoftwareActivated == true)
             {
+                if (this.m_lvTimeRecords.Items.Count < 5)
+                {
+                    this.SignalControlError(WorkTrackerLite.Properties.Resources.ReportCommessaForm_Err_SelectJobOrder, this.m_cmbCommessa);
+                    return;
+                }
+
                 //Il file XSLT del report
                 string strXSLTFile = WorkTrackerLite.Properties.Resources.File_XsltReportCommessa;
                 // Under ClickOnce the stylesheet is looked up in the deployment's data directory;
@@ -282,13 +288,13 @@ namespace WorkTrackerLite
                     strCommessa = m_cmbCommessa.Text;
                 }
 
-                string strReport = "<?xml version=\"1.0\" encoding=\"windows-1250\"?>\n";
-                strReport += "<?xml-stylesheet type=\"text/xsl\" href=\"" + strXSLTFile + "\"?>";
+                string strReport = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n";
+                strReport += "<?xml-stylesheet type=\"text/xsl\" href=\"" + System.Security.SecurityElement.Escape(strXSLTFile) + "\"?>";
                 strReport += "<ReportCommessa>\n";
                 // The image folder passed to the stylesheet is the folder that contains the XSLT
                 // file.
-                strReport += "<ImagePath>" + System.IO.Path.GetDirectoryName(strXSLTFile) + "</ImagePath>";
-                strReport += "<Commessa>" + strCommessa + "</Commessa>\n";
+                strReport += "<ImagePath>" + System.Security.SecurityElement.Escape(System.IO.Path.GetDirectoryName(strXSLTFile)) + "</ImagePath>";
+                strReport += "<Commessa>" + System.Security.SecurityElement.Escape(strCommessa) + "</Commessa>\n";
                 strReport += "<DataDa>" + this.m_dtDataInizio.Value.ToShortDateString() + "</DataDa>\n";
                 strReport += "<DataA>" + this.m_dtDataFine.Value.ToShortDateString() + "</DataA>\n";
                 // Print reads the table by fixed position and by each cell's Tag: row 0 column 0
@@ -331,6 +337,7 @@ namespace WorkTrackerLite
         {
             // Removes the error marker set by SignalControlError as soon as a job order is picked.
             this.ClearError(this.m_cmbCommessa);
+            this.m_lvTimeRecords.Items.Clear();
         }
     }
 }
