@@ -133,8 +133,8 @@ namespace WorkTrackerLite.BusinessLayer
 
             string[] ayData = sTime.Split(new char[] { ' ', '-', ';', ',' });
 
-            // With more than three parts nothing is parsed and no error is set, so the result is
-            // true with zero minutes.
+            // With more than three parts nothing is parsed and an error is set, so the result is
+            // false.
             if (ayData.Length <= 3)
             {
                 if (ayData.Length == 1 && Int32.TryParse(ayData[0], out i))
@@ -186,6 +186,10 @@ namespace WorkTrackerLite.BusinessLayer
                         }
                     }
                 }
+            }
+            else
+            {
+                bError = true;
             }
 
             // On failure the out value is -1, never a partial sum.
