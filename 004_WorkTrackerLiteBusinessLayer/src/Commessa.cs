@@ -59,7 +59,7 @@ namespace WorkTrackerLite.BusinessLayer
             {
                 if (value != null)
                 {
-                    if (m_oCliente == null)
+                    if (m_oCliente == null || m_oCliente.EntityId != (int) value)
                     {
                         m_oCliente = new Cliente();
                     }

@@ -64,7 +64,7 @@ namespace WorkTrackerLite.BusinessLayer
             {
                 if (value != null)
                 {
-                    if (m_oGruppo == null)
+                    if (m_oGruppo == null || m_oGruppo.IdGruppo != (int) value)
                     {
                         m_oGruppo = new Gruppo();
                     }
