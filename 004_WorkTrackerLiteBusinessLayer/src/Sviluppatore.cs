@@ -196,13 +196,12 @@ namespace WorkTrackerLite.BusinessLayer
                     nuoveParti[indice] = parti[indice].ToCharArray();
                     if (nuoveParti[indice].Length == 0)
                         continue;
-                    // Subtracting 32 turns lowercase ASCII into uppercase, for example 'r' (114)
-                    // into 'R' (82). Characters of code 97 or more that are not lowercase letters
-                    // are shifted too, and a character above 255 makes Convert.ToByte throw.
-                    byte primoCarattere = System.Convert.ToByte(nuoveParti[indice][0]);
-                    if (primoCarattere >= 97)
+                    // A lowercase first letter is turned into uppercase, for example 'r' into 'R';
+                    // any other first character is left as it is.
+                    char primoCarattere = nuoveParti[indice][0];
+                    if (char.IsLower(primoCarattere))
                     {
-                        nuoveParti[indice][0] = System.Convert.ToChar(primoCarattere - 32);
+                        nuoveParti[indice][0] = char.ToUpperInvariant(primoCarattere);
                     }
                 }
 
