@@ -36,6 +36,11 @@ namespace WorkTrackerLite.CompactDataLayer
 			// 
 			this.m_CmdGetList.CommandType = System.Data.CommandType.Text;
 			this.m_CmdGetList.Connection = this.m_oConnection;
+			this.m_CmdGetList.CommandText = "SELECT AttivitaSviluppatori.[IdAttivitaSviluppatori],AttivitaSviluppatori.[IdSviluppatore], " +
+		"		AttivitaSviluppatori.[IdAttivita],AttivitaSviluppatori.[IdRetribuzione], " +
+		"		AttivitaSviluppatori.[MinutiImpiegati],AttivitaSviluppatori.[Timestamp], " +
+		"		Sviluppatori.Cognome AS CognomeSviluppatore, " +
+		"		Sviluppatori.Nome AS NomeSviluppatore FROM AttivitaSviluppatori INNER JOIN Sviluppatori ON AttivitaSviluppatori.IdSviluppatore = Sviluppatori.IdSviluppatore";
 			// 
 			// m_oCmdGetBySviluppatore
 			// 
