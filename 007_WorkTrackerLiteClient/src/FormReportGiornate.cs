@@ -353,14 +353,14 @@ namespace WorkTrackerLiteClient
                 String sDataDa = m_dtDataInizio.Value.ToShortDateString();
                 String sDataA = m_dtDataFine.Value.ToShortDateString();
 
-                String sFileXML = "<?xml version=\"1.0\" encoding=\"windows-1250\"?>\n";
-            sFileXML += "<?xml-stylesheet type=\"text/xsl\" href=\"" + sPathXSLFile + "\"?>";
+                String sFileXML = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n";
+            sFileXML += "<?xml-stylesheet type=\"text/xsl\" href=\"" + System.Security.SecurityElement.Escape(sPathXSLFile) + "\"?>";
             sFileXML += "<ReportGiornate>\n";
             // The image folder is the stylesheet's own folder, so the stylesheet finds its images
             // beside itself.
-            sFileXML  += "<ImagePath>" + Path.GetDirectoryName(sPathXSLFile) + @"</ImagePath>";
-            sFileXML +=  "<Persona>" + sPersonaAttivita + "</Persona>\n";
-            sFileXML +=  "<Commessa>" + sCommessaAttivita + "</Commessa>\n";
+            sFileXML  += "<ImagePath>" + System.Security.SecurityElement.Escape(Path.GetDirectoryName(sPathXSLFile)) + @"</ImagePath>";
+            sFileXML +=  "<Persona>" + System.Security.SecurityElement.Escape(sPersonaAttivita) + "</Persona>\n";
+            sFileXML +=  "<Commessa>" + System.Security.SecurityElement.Escape(sCommessaAttivita) + "</Commessa>\n";
             sFileXML +=  "<DataDa>" + sDataDa + "</DataDa>\n";
             sFileXML +=  "<DataA>" + sDataA + "</DataA>\n";
             sFileXML += "<Giornate>\n";
