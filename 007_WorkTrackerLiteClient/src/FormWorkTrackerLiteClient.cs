@@ -2014,6 +2014,7 @@ namespace WorkTrackerLiteClient
                 {
                     m_oTimeRecordAttuale.Descrizione = this.m_txtTimeRecordDescription.Text;
                     UpdateMinutes();
+                    m_iMinuteCounter = 0;
                 }
             }
         }
