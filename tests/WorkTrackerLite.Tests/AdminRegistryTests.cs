@@ -117,6 +117,9 @@ namespace WorkTrackerLite.Tests
                     Gui.Get<ListView>(oRates, "m_lvEntitiesList").Items[1].Selected = true;
                     Gui.Fill(oRate, ("m_ckbIsCurrentRetribuzione", false));
                     Gui.Click(oRates, "m_btnSaveEntity");
+                    Gui.Get<ListView>(oRates, "m_lvEntitiesList").Items[0].Selected = true; // Delete while a new rate is drafted drops only the draft
+                    Gui.Click(oRates, "m_btnAddEntity");
+                    Gui.Click(oRates, "m_btnDeleteEntity");
                 }
                 Gui.Press(f, "m_btnOk");
             });

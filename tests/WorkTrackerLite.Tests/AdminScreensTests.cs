@@ -73,9 +73,13 @@ INSERT INTO TimeRecords (Data, MinutiImpiegati, IdAttivitaSviluppatori, Descrizi
             Assert.Equal("1d 1h 30m", Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text);
             Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8", "FormInserimentoManuale_Msg_Title_TimeSaved"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
             Assert.Equal(570, Minutes(3, "2024-03-04"));
+            Assert.Equal("1d 1h 30m", Gui.Get<TextBox>(oForm, "m_txtTempoAttuale").Text); // the saved total, not added again
 
             Gui.Get<RadioButton>(oForm, "m_rbSomma").Checked = false;
             Gui.Get<RadioButton>(oForm, "m_rbNuovoTotale").Checked = true;
+            Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "1d 2h 30m 15m"; // more than three parts is not read as 0
+            Assert.Empty(Gui.Run(oForm, "m_btnAggiorna_Click"));
+            Assert.Equal(570, Minutes(3, "2024-03-04"));
             Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "4d";
             Assert.Equal("2d 6h 30m", Gui.Get<TextBox>(oForm, "m_txtTempoSomma").Text);
             Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over24"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.No));

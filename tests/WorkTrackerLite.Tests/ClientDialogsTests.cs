@@ -66,6 +66,7 @@ namespace WorkTrackerLite.Tests
                 Assert.Equal(120, Minutes("2024-03-04"));
                 Assert.Equal(Titles("FormInserimentoManuale_Msg_Title_Over8", "FormInserimentoManuale_Msg_Title_Done"), Gui.Run(oForm, "m_btnAggiorna_Click", DialogResult.Yes, DialogResult.OK));
                 Assert.Equal(540, Minutes("2024-03-04"));
+                Assert.Equal("1d 1h 0m", Gui.Get<TextBox>(oForm, "m_txtTempoAttuale").Text); // the saved total, not added again
 
                 Gui.Get<RadioButton>(oForm, "m_rbNuovoTotale").Checked = true;
                 Gui.Get<TextBox>(oForm, "m_txtNuovoTotale").Text = "3d 1h"; // a day is 8 h

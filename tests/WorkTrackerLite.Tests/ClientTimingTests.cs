@@ -63,6 +63,9 @@ namespace WorkTrackerLite.Tests
                 Assert.Equal(new[] { 1 }, Minutes(oDb, 1));
 
                 Tick(oClient, 2);
+                Gui.Get<TextBox>(oClient, "m_txtTimeRecordDescription").Text = "Riunione"; // saving the description writes the minutes once
+                Gui.Call(oClient, "m_btnUpdateDescription_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 2 }, Minutes(oDb, 2));
                 Gui.Call(oClient, "m_btnStop_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { 1 }, Minutes(oDb, 1));
                 Assert.Equal(new[] { 2 }, Minutes(oDb, 2));
