@@ -1,4 +1,4 @@
-// Parts of the typed DataSet MetaSchema that MetaSchema.cs, MetaSchema.2.cs and MetaSchema.Designer.cs
+// Parts of the typed DataSet MetaSchema that MetaSchema.cs, MetaSchema.ColumnAndKeyRows.cs and MetaSchema.Designer.cs
 // do not hold: the DataSet with its six tables, the Tables, Foreign_Keys, Procedures and
 // Procedure_Parameters tables, the rest of Primary_KeysDataTable, the TablesRow and ColumnsRow members
 // that SchemaBuilder reads, and the row change event types of the Columns and Primary_Keys tables.
