@@ -137,7 +137,7 @@ namespace MiveRo.Framework.Windows.ViewModels
                     if (EntityViewModelProvider.TryGetType(typeof(T), out oViewModelType))
                         oViewModel = Activator.CreateInstance(oViewModelType, oEntity) as EntityViewModel<T>;
                     if (oViewModel == null)
-                        oViewModel = Activator.CreateInstance(typeof(EntityViewModel<T>), oEntity) as EntityViewModel<T>;
+                        oViewModel = new EntityViewModel<T>(oEntity);
                 }
                 oViewModels.Add(oViewModel);
             }
