@@ -104,7 +104,7 @@ CREATE TABLE TimeRecords (
     [Timestamp] BINARY(8) NOT NULL DEFAULT (randomblob(8))
 );
 
--- IdParametro is written by the INSERT itself (still read back through @@IDENTITY).
+-- IdParametro is written by the INSERT itself, and read back by that id.
 CREATE TABLE Parametri (
     IdParametro INTEGER PRIMARY KEY,
     NomeParametro NVARCHAR(255),

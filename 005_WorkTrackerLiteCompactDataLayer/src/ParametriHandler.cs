@@ -64,7 +64,8 @@ namespace WorkTrackerLite.CompactDataLayer
 			this.m_cmdReadByNome.CommandType = System.Data.CommandType.Text;
 			this.m_cmdReadByNome.Parameters.Add("@NomeParametro", System.Data.SqlDbType.NVarChar, 255);
 			this.m_oCmdReloadCreated.Connection = this.m_oConnection;
-			this.m_oCmdReloadCreated.CommandText = "SELECT [IdParametro],[NomeParametro],[DescrizioneParametro],[ValoreString],[ValoreDouble],[ValoreInt],[Timestamp] FROM Parametri WHERE [IdParametro] = @@IDENTITY";
+			this.m_oCmdReloadCreated.CommandText = "SELECT [IdParametro],[NomeParametro],[DescrizioneParametro],[ValoreString],[ValoreDouble],[ValoreInt],[Timestamp] FROM Parametri WHERE [IdParametro] = @IdParametro";
+			this.m_oCmdReloadCreated.Parameters.Add("@IdParametro", System.Data.SqlDbType.Int, 4);
 		}
 		
 		#endregion
@@ -72,6 +73,15 @@ namespace WorkTrackerLite.CompactDataLayer
 		public override BusinessEntity NewObject()
 		{
 			return new Parametro();
+		}
+
+		/// <summary>
+		/// The id is written by the INSERT itself, so the created row is read back by that id.
+		/// </summary>
+		protected override bool OnCreating(BusinessEntity oEntity)
+		{
+			m_oCmdReloadCreated.Parameters["@IdParametro"].Value = ((Parametro)oEntity).IdParametro;
+			return base.OnCreating(oEntity);
 		}
 
 		#region Reads
