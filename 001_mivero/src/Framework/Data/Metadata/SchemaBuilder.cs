@@ -209,8 +209,8 @@ namespace MiveRo.Framework.Data.Metadata
 
 
 		/// <summary>
-		/// Any failure while reading empties oSchema.Tables and is swallowed, so the caller sees an
-		/// empty schema and no exception.
+		/// Rebuilds the tables from scratch. Any failure while reading empties oSchema.Tables and
+		/// is passed on to the caller.
 		/// </summary>
 		public virtual void RetriveTables(DatabaseSchema oSchema)
 		{
@@ -234,6 +234,7 @@ namespace MiveRo.Framework.Data.Metadata
 					m_oConnection.Open();
 
 				oReader = oCmd.ExecuteReader(CommandBehavior.Default);
+				oSchema.Tables.Clear();
 
 				if (oReader != null)
 				{
@@ -256,6 +257,7 @@ namespace MiveRo.Framework.Data.Metadata
 			catch
 			{
 				oSchema.Tables.Clear();
+				throw;
 			}
 			finally
 			{
