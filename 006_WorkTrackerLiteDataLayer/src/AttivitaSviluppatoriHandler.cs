@@ -52,6 +52,7 @@ namespace WorkTrackerLite.DataLayer
             // 
             // m_CmdGetList
             // 
+            this.m_CmdGetList.CommandText = "usp_Table_AttivitaSviluppatori_GetList";
             this.m_CmdGetList.CommandType = System.Data.CommandType.StoredProcedure;
             this.m_CmdGetList.Connection = this.m_oConnection;
             // 
