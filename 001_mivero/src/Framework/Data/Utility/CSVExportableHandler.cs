@@ -44,9 +44,9 @@ namespace MiveRo.Framework.Data.Utility
 
             if (this.SubstituteSeparator)
             {
-                // With substitution on, this replaces every separator in the finished row,
-                // including the ones between fields.
-                sbReturn.Append(oExportable.ToCSVRow(this.Separator).Replace(this.Separator, this.SeparatorReplacement));
+                // The row is built with '\0' between fields, so only the separators inside the
+                // values are replaced.
+                sbReturn.Append(oExportable.ToCSVRow('\0').Replace(this.Separator, this.SeparatorReplacement).Replace('\0', this.Separator));
             }
             else
             {
