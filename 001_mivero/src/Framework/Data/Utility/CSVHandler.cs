@@ -166,8 +166,10 @@ namespace MiveRo.Framework.Data.Utility
                 sHeaderRow = sHeaderRow.Remove(sHeaderRow.Length - 1, 1);
             }
 
-            // Lines written by this class end with a separator, so the split yields a trailing
-            // empty element. For "A;B;" it gives A, B and an empty string.
+            // Lines written by this class end with a separator, which is dropped before the split.
+            // For "A;B;" it gives A and B.
+            if (sHeaderRow.EndsWith(this.m_cSeparator.ToString()))
+                sHeaderRow = sHeaderRow.Remove(sHeaderRow.Length - 1, 1);
             this.m_aHeaders = sHeaderRow.Split(this.m_cSeparator);
 
             // Animo la sostituzione
@@ -185,6 +187,8 @@ namespace MiveRo.Framework.Data.Utility
                 sContentRow = sContentRow.Remove(sContentRow.Length - 1, 1);
             }
 
+            if (sContentRow.EndsWith(this.m_cSeparator.ToString()))
+                sContentRow = sContentRow.Remove(sContentRow.Length - 1, 1);
             string[] aValues = sContentRow.Split(this.m_cSeparator);
 
             // Animo la sostituzione
