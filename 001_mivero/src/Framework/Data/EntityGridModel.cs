@@ -258,9 +258,9 @@ namespace MiveRo.Framework.Data
             {
                 m_bReadMoreData = false;
                 DataRequest();
-                // Reports a single ItemAdded at the last index even when a whole page was
-                // appended, so the grid refreshes its row count.
-                OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, m_iCount - 1));
+                // Reports a Reset, however many rows the page appended, so the grid reads its row
+                // count again.
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
         }
         #endregion
