@@ -19,7 +19,7 @@ namespace MiveRo.Framework.Data.Handlers
    public class SQLServerDatabaseHandler : ServerDatabaseHandler
    {
 
-      string m_sDownloadWebAddress = @"http://www.downloads.example/deploy/SQLEXPR32_ITA.EXE";
+      string m_sDownloadWebAddress = @"https://www.downloads.example/deploy/SQLEXPR32_ITA.EXE";
       string m_sLocalFileName = "SQLEXPR32_ITA.EXE";
 
       #region Constructors (1) 
