@@ -80,7 +80,7 @@ namespace WorkTrackerLite.CompactDataLayer
 		/// </summary>
 		protected override bool OnCreating(BusinessEntity oEntity)
 		{
-			m_oCmdReloadCreated.Parameters["@IdParametro"].Value = ((Parametro)oEntity).IdParametro;
+			FillParameters(m_oCmdReloadCreated, oEntity);
 			return base.OnCreating(oEntity);
 		}
 
